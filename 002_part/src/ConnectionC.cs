@@ -1,0 +1,15 @@
+using System.Configuration;
+
+public class ConnectionC
+{
+    /// <summary>
+    /// Reads the "SiteDatabase" entry from config; if the entry is missing, ConnectionStrings
+    /// returns null and this throws.
+    /// </summary>
+    public static string con()
+    {
+        string conn = ConfigurationManager.ConnectionStrings["SiteDatabase"].ConnectionString;
+        return conn;
+    }
+    
+}

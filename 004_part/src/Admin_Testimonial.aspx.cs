@@ -1,0 +1,224 @@
+#region using
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Data.SqlClient;
+#endregion
+
+
+public partial class Admin_Admin_Testimonial : System.Web.UI.Page
+{
+
+    Admin_Testimonial_C c = new Admin_Testimonial_C();
+    MessageC m = new MessageC();
+
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        try
+        {
+
+            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            if (aCookie != null)
+            {
+                if (!IsPostBack)
+                {
+                    getdata();
+                }
+            }
+            else
+            {
+                m.MsgScriptwith("Time Out", "../index.aspx");
+            }
+        }
+        catch
+        {
+        }
+
+
+    }
+    public void getdata()
+    {
+        try
+        {
+            DataSet ds = new DataSet();
+            ds = c.GetTestimonial();
+            GridView4.DataSource = ds;
+            GridView4.DataBind();
+        }
+        catch
+        {
+        }
+    }
+    protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
+    {
+        try
+        {
+            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[2].Text.ToString();
+
+            DataSet ds = c.GetTestimonial_by_ID(Label1.Text);
+            TextBox1.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
+            TextBox2.Text = ds.Tables[0].Rows[0].ItemArray[2].ToString();
+            FreeTextBox1.Text = ds.Tables[0].Rows[0].ItemArray[3].ToString();
+
+            visible1 = ds.Tables[0].Rows[0].ItemArray[4].ToString();
+            if (visible1 == "yes")
+            {
+                CheckBox1.Checked = true;
+            }
+            else
+            {
+                CheckBox1.Checked = false;
+            }
+          
+
+            Button1.Visible = false;
+            Button2.Visible = true;
+
+
+        }
+        catch
+        {
+        }
+    }
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            if (TextBox1.Text != "")
+            {
+                if (TextBox2.Text.Trim() != "")
+                {
+
+                    if (FreeTextBox1.Text.Trim() != "")
+                    {
+                     
+                        if (CheckBox1.Checked)
+                        {
+                            visible1 = "yes";
+                        }
+                        else if (!CheckBox1.Checked)
+                        {
+                            visible1 = "no";
+                        }
+
+                        c.UpdatedTestimonial(Label1.Text, TextBox1.Text, TextBox2.Text, FreeTextBox1.Text, visible1);
+                        m.MsgScriptwith("Testimonial Updated..!!", "Admin_Testimonial.aspx");
+
+                    }
+                    else
+                    {
+                        m.MsgBox("Please Enter Detail");
+                        FreeTextBox1.Focus();
+                    }
+
+                }
+                else
+                {
+                    m.MsgBox("Please Enter Designation");
+                    TextBox2.Focus();
+                }
+            }
+            else
+            {
+                m.MsgBox("Please Enter Name ");
+                TextBox1.Focus();
+            }
+
+
+        }
+        catch
+        {
+        }
+
+
+    }
+    private static string visible1;
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            if (TextBox1.Text != "")
+            {
+                if (TextBox2.Text.Trim() != "")
+                {
+
+                    if (FreeTextBox1.Text.Trim() != "")
+                    {
+                        
+                        if (CheckBox1.Checked)
+                        {
+                            visible1 = "yes";
+                        }
+                        else if (!CheckBox1.Checked)
+                        {
+                            visible1 = "no";
+                        }
+
+
+                        c.insertTestimonial(c.TestimonialID(), TextBox1.Text, TextBox2.Text, FreeTextBox1.Text, visible1);
+
+                        m.MsgScriptwith("Testimonial Inserted..!!", "Admin_Testimonial.aspx");
+
+                    }
+                    else
+                    {
+                        m.MsgBox("Please Enter Detail");
+                        FreeTextBox1.Focus();
+                    }
+
+                }
+                else
+                {
+                    m.MsgBox("Please Enter Designation");
+                    TextBox2.Focus();
+                }
+            }
+            else
+            {
+                m.MsgBox("Please Enter Name ");
+                TextBox1.Focus();
+            }
+
+
+        }
+        catch
+        {
+        }
+
+    }
+    protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
+    {
+        try
+        {
+            if (e.Row.RowType == DataControlRowType.DataRow)
+            {
+                LinkButton lb = (LinkButton)e.Row.Cells[1].Controls[0];
+                lb.Attributes.Add("onclick", "return confirm('Are you sure you want to delete this record?');");
+            }
+        }
+        catch
+        {
+        }
+    }
+    protected void GridView4_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    {
+        try
+        {
+
+            string x = GridView4.Rows[e.RowIndex].Cells[2].Text.ToString();
+
+
+            c.DeleteTestimonial(x);
+            getdata();
+        }
+        catch
+        {
+        }
+    }
+}

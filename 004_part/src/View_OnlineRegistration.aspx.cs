@@ -1,0 +1,112 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+
+
+public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
+{
+    Admission_Registration_C r = new Admission_Registration_C();
+    MessageC m = new MessageC();
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        try
+        {
+            HttpCookie UserInfo = Request.Cookies["AdminInfo"];
+            if (UserInfo != null)
+            {
+                if (!IsPostBack)
+                {
+                    TxtFromDate.Text = System.DateTime.Now.Date.ToString("dd-MM-yyyy");
+                    TxtToDate.Text = System.DateTime.Now.Date.ToString("dd-MM-yyyy");
+                    getdata();
+                }
+
+            }
+            else
+            {
+                m.MsgScriptwith("Time Out", "../index.aspx");
+            }
+        }
+        catch
+        {
+        }
+    }
+    public void getdata()
+    {
+        try
+        {
+            DataSet ds = new DataSet();
+            ds = r.GetAllAdmission_Reg();
+            GridView4.DataSource = ds;
+            GridView4.DataBind();
+        }
+        catch
+        {
+        }
+       
+    }
+    protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
+    {
+        try
+        {
+            if (e.Row.RowType == DataControlRowType.DataRow)
+            {
+                LinkButton Btndel = ((LinkButton)e.Row.Cells[1].Controls[0]);
+                Btndel.Attributes.Add("onclick", "return confirm('Are you sure you want to delete this record?');");
+            }
+        }
+        catch
+        {
+        }
+        
+    }
+    protected void GridView4_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    {
+        try
+        {
+            string id = GridView4.Rows[e.RowIndex].Cells[1].Text.ToString();
+            r.DeleteAdmission_Reg(id);
+            m.Msg("Message Detele Succesfully...!");
+            getdata();
+
+        }
+        catch
+        {
+        }
+       
+    }
+
+    
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            DataSet ds = r.ViewDateItem(TxtFromDate.Text, TxtToDate.Text);
+            if (ds.Tables[0].Rows.Count != 0)
+            {
+                GridView4.DataSource = ds;
+                GridView4.DataBind();
+            }
+            else
+            {
+                GridView4.DataSource = null;
+                GridView4.DataBind();
+                m.MsgBox("Record Not Found...");
+
+            }
+        }
+        catch
+        {
+        }
+
+       
+
+    }
+}
