@@ -9,11 +9,12 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 
 
-public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
-{
-    Admission_Registration_C r = new Admission_Registration_C();
-    MessageC m = new MessageC();
 
+public partial class Admin_Admin_View_Enquiry : System.Web.UI.Page
+{
+    Admin_Create_Programme_Category_C c = new Admin_Create_Programme_Category_C();
+    MessageC m = new MessageC();
+    Enquiry_C ee = new Enquiry_C();
     protected void Page_Load(object sender, EventArgs e)
     {
         try
@@ -43,14 +44,13 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
         try
         {
             DataSet ds = new DataSet();
-            ds = r.GetAllAdmission_Reg();
+            ds = ee.GetAllUser_Enquiry();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
         catch
         {
         }
-       
     }
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
     {
@@ -58,37 +58,33 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                LinkButton Btndel = ((LinkButton)e.Row.Cells[1].Controls[0]);
+                LinkButton Btndel = ((LinkButton)e.Row.Cells[0].Controls[0]);
                 Btndel.Attributes.Add("onclick", "return confirm('Are you sure you want to delete this record?');");
             }
         }
         catch
         {
         }
-        
+
     }
     protected void GridView4_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
         try
         {
             string id = GridView4.Rows[e.RowIndex].Cells[1].Text.ToString();
-            r.DeleteAdmission_Reg(id);
+            ee.DeleteUser_Enquiry(id);
             m.Msg("Message Detele Succesfully...!");
             getdata();
-
         }
         catch
         {
         }
-       
     }
-
-    
     protected void Button2_Click(object sender, EventArgs e)
     {
         try
         {
-            DataSet ds = r.ViewDateItem(TxtFromDate.Text, TxtToDate.Text);
+            DataSet ds = ee.ViewDateItem(TxtFromDate.Text, TxtToDate.Text);
             if (ds.Tables[0].Rows.Count != 0)
             {
                 GridView4.DataSource = ds;
@@ -105,8 +101,5 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
         catch
         {
         }
-
-       
-
     }
 }

@@ -148,7 +148,7 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
     {
         try
         {
-            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[1].Text.ToString();
+            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[2].Text.ToString();
             DataSet ds = c.GetCategory_ById(Label1.Text);
             txttitle.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
             string st = ds.Tables[0].Rows[0].ItemArray[2].ToString();

@@ -1,0 +1,27 @@
+<%@ Page Language="C#" Inherits="Admin_Admin_View_Enquiry" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <title>Enquiries</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <p><a href="Admin_Home.aspx">Admin Home</a></p>
+        <h1>Enquiries</h1>
+        <p>From (dd-MM-yyyy) <asp:TextBox ID="TxtFromDate" runat="server"></asp:TextBox></p>
+        <p>To (dd-MM-yyyy) <asp:TextBox ID="TxtToDate" runat="server"></asp:TextBox></p>
+        <asp:Button ID="Button2" runat="server" Text="Search" OnClick="Button2_Click" />
+        <asp:GridView ID="GridView4" runat="server" AutoGenerateColumns="false" OnRowCreated="GridView4_RowCreated" OnRowDeleting="GridView4_RowDeleting">
+            <Columns>
+                <asp:CommandField ShowDeleteButton="true" />
+                <asp:BoundField DataField="ID" HeaderText="ID" />
+                <asp:BoundField DataField="Name" HeaderText="Name" />
+                <asp:BoundField DataField="Mobile_No" HeaderText="Mobile_No" />
+                <asp:BoundField DataField="Email_Id" HeaderText="Email_Id" />
+                <asp:BoundField DataField="Create_Date" HeaderText="Create_Date" />
+                <asp:BoundField DataField="Message" HeaderText="Message" />
+            </Columns>
+        </asp:GridView>
+    </form>
+</body>
+</html>
