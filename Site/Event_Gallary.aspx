@@ -4,6 +4,7 @@
     <asp:Repeater ID="Repeater1" runat="server" OnItemCommand="Repeater1_ItemCommand">
         <ItemTemplate>
             <asp:Label ID="Label1" runat="server" Text='<%# Eval("ProgrammeCateID") %>' Visible="false"></asp:Label>
+            <img src='<%# Eval("imgg") %>' alt="" width="80" />
             <asp:LinkButton ID="LinkButton1" runat="server" Text='<%# Eval("ProgrammeCateName") %>'></asp:LinkButton><br />
         </ItemTemplate>
     </asp:Repeater>

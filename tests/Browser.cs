@@ -46,7 +46,7 @@ public class Browser
     /// <summary>The text of the page's first alert, or null.</summary>
     public string Alert
     {
-        get { return Script(@"alert\('(.*?)'\);"); }
+        get { return Script(@"alert\('(.*?)'\)"); }
     }
 
     /// <summary>Where the page's script sends the browser after its alert, or null.</summary>
@@ -82,11 +82,27 @@ public class Browser
         return Send(null, target, argument, null, fields);
     }
 
-    /// <summary>Index of the first GridView data row with a cell holding exactly this text.</summary>
+    List<string> Rows()
+    {
+        return Regex.Matches(Html, "<tr.*?</tr>", RegexOptions.Singleline).Cast<Match>().Select(m => m.Value).Where(r => !r.Contains("<th")).ToList();
+    }
+
+    /// <summary>Index of the first GridView data row with a cell holding exactly this text; -1 if none.</summary>
     public int RowOf(string cellText)
     {
-        List<string> rows = Regex.Matches(Html, "<tr.*?</tr>", RegexOptions.Singleline).Cast<Match>().Select(m => m.Value).Where(r => !r.Contains("<th")).ToList();
-        return rows.FindIndex(r => r.Contains(">" + cellText + "</td>"));
+        return Rows().FindIndex(r => r.Contains(">" + cellText + "</td>"));
+    }
+
+    /// <summary>The HTML inside each cell of a GridView data row.</summary>
+    public string[] Cells(int row)
+    {
+        return Regex.Matches(Rows()[row], "<td[^>]*>(.*?)</td>", RegexOptions.Singleline).Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+    }
+
+    /// <summary>The status of a GET of an address relative to the page now open.</summary>
+    public HttpStatusCode Status(string url)
+    {
+        return client.GetAsync(new Uri(Address, url)).Result.StatusCode;
     }
 
     /// <summary>The value of a text box, or the text of a label, span or textarea, named by ID.</summary>
@@ -94,7 +110,7 @@ public class Browser
     {
         Match m = Regex.Match(Html, "<(input|textarea|span)[^>]*id=\"(\\w+_)?" + id + "\"[^>]*>(.*?)</(textarea|span)>|<input[^>]*id=\"(\\w+_)?" + id + "\"[^>]*>", RegexOptions.Singleline);
         Match value = Regex.Match(m.Value, "^<input[^>]*value=\"([^\"]*)\"");
-        return WebUtility.HtmlDecode(value.Success ? value.Groups[1].Value : m.Groups[3].Value);
+        return WebUtility.HtmlDecode(value.Success ? value.Groups[1].Value : m.Groups[3].Value.TrimStart('\r', '\n'));
     }
 
     Browser Send(string button, string target, string argument, Tuple<string, byte[]> file, params string[] fields)
