@@ -110,8 +110,12 @@ public class NewAdminPagesTests
         Assert.Equal("Programme Title Already Exist", b.Post("Button2", "txttitle", "Choir " + Run).Alert);
         Assert.Equal("Programme Updated..!!", b.Post("Button2", "txttitle", "Band " + Run).Alert);
 
-        b.Open("Admin/Admin_Front_Gallary.aspx").PostFile("Button1", "a.png", Browser.Png, "TextBox1", "Prize " + Run);
-        Assert.Equal("Caption Already Exist", b.Open("Admin/Admin_Front_Gallary.aspx").PostFile("Button1", "a.png", Browser.Png, "TextBox1", "Prize " + Run).Alert);
+        Admin_Create_Gallery_Category_C gallery = new Admin_Create_Gallery_Category_C();
+        int prizes = gallery.ProgrammeCateID();
+        gallery.Insert_Programme_Category(prizes, "Prizes " + Run, "yes", "01-01-2026", "~/Front_Gallary/p.png");
+        string[] prize = { "TextBox1", "Prize " + Run, "DropDownList1", prizes.ToString() };
+        Assert.Equal("Photo Inserted..!!", b.Open("Admin/Admin_Front_Gallary.aspx").PostFile("Button1", "a.png", Browser.Png, prize).Alert);
+        Assert.Equal("Caption Already Exist", b.Open("Admin/Admin_Front_Gallary.aspx").PostFile("Button1", "a.png", Browser.Png, prize).Alert);
 
         b.Open("Admin/Admin_UploadTC.aspx").PostFile("Button1", "a.png", Browser.Png, "TextBox1", "A", "TextBox2", "DR1" + Run, "TextBox3", "DA1" + Run);
         b.PostFile("Button1", "b.png", Browser.Png, "TextBox1", "B", "TextBox2", "DR2" + Run, "TextBox3", "DA2" + Run);
