@@ -1,4 +1,4 @@
-<%@ Page Title="Download TC" Language="C#" MasterPageFile="~/MasterPage.master" Inherits="DownloadTC" EnableSessionState="false" %>
+<%@ Page Title="Download TC" Language="C#" MasterPageFile="~/MasterPage.master" Inherits="DownloadTC" %>
 <asp:Content ID="Body" ContentPlaceHolderID="ContentBody" runat="server">
     <h1>Download Transfer Certificate</h1>
     <p>Admission No <asp:TextBox ID="txtSearch" runat="server"></asp:TextBox>

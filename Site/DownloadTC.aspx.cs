@@ -56,6 +56,9 @@ public partial class DownloadTC : System.Web.UI.Page
                 response.AddHeader("Content-Disposition", "attachment;filename=\"" + System.IO.Path.GetFileName(Server.MapPath(Image1.ImageUrl)) + "\"");
                 byte[] data = webClient.DownloadData(Server.MapPath(Image1.ImageUrl));
                 response.BinaryWrite(data);
+                // Under Mono, End does not always stop the page, which would append its HTML to the file.
+                response.Flush();
+                response.SuppressContent = true;
                 response.End();
             }
         }
