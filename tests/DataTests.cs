@@ -97,10 +97,14 @@ public class DataTests
         video.insertFront_Gallary(video.Front_GallaryID(), "Data Video" + Run, "http://videos.example/1", "yes");
         Assert.False(video.Front_Gallary_exist("Data Video" + Run));
 
+        Admin_Create_Gallery_Category_C category = new Admin_Create_Gallery_Category_C();
+        int trip = category.ProgrammeCateID();
+        category.Insert_Programme_Category(trip, "Data Trip" + Run, "yes", "01-01-2026", "~/Front_Gallary/t.png");
+        Assert.Contains("Data Trip" + Run, Column(new Index_C().GetAllGallaryCat(), "ProgrammeCateName"));
         Admin_Front_Gallary_C gallery = new Admin_Front_Gallary_C();
-        gallery.insertFront_Gallary(gallery.Front_GallaryID(), "Data Photo", "~/Front_Gallary/d.png", "yes", 1);
+        gallery.insertFront_Gallary(gallery.Front_GallaryID(), "Data Photo", "~/Front_Gallary/d.png", "yes", trip);
         DataRow photo = gallery.GetFront_Gallaryfront().Tables[0].Rows[0];
         Assert.Equal("Front_Gallary/d.png", photo["imgg"]);
-        Assert.Equal(5, new Index_C().GetAllGallaryByCatId().Tables[0].Columns.Count);
+        Assert.Contains("Front_Gallary/d.png", Column(new Index_C().GetAllGallaryByCatId(), "Image"));
     }
 }
