@@ -31,9 +31,10 @@ public class DataTests
         Assert.Equal(typeof(long), all.Tables[0].Columns["ID"].DataType);
         Assert.Equal(DBNull.Value, all.Tables[0].Rows[1]["Message"]);
 
-        Assert.Equal(new[] { "Ravi", "Meena" }, Column(c.ViewDateItem("01-03-2026", "1-4-2026"), "Name"));
+        Assert.Equal(new[] { "Meena", "Ravi" }, Column(c.ViewDateItem("01-03-2026", "1-4-2026"), "Name"));
         Assert.Empty(Column(c.ViewDateItem("02-04-2026", "30-04-2026"), "Name"));
         Assert.Throws<SqlException>(() => c.ViewDateItem("2026-03-01", "31-03-2026"));
+        Assert.Equal(3, c.GetAllUser_Enquiry().Tables[0].Rows.Count);
     }
 
     [Fact]

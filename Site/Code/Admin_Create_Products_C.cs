@@ -5,7 +5,8 @@ public class Admin_Create_Products_C
     /// <summary>
     /// A single connection is shared by every method, so each method opens it and closes it before
     /// returning; calls on one instance must not overlap, and an exception before Close leaves it
-    /// open for the next call.
+    /// open for the next call, except in Insert_Programmes and Update_Programmes, which close it in
+    /// any case.
     /// </summary>
     SqlConnection cn = new SqlConnection(ConnectionC.con());
 
@@ -50,63 +51,69 @@ public class Admin_Create_Products_C
     public void Insert_Programmes(object Programme_ID, object Programme_Title, object Programme_Detail, object Show, object Create_Date, object ProgrammeCateID, object Price, object Image, object ProductType)
     {
         cn.Open();
-        string sql = "insert into Programmes(Programme_ID,Programme_Title,Programme_Detail,Show,Create_Date,ProgrammeCateID,Price,Image,ProductType) values(@Programme_ID,@Programme_Title,@Programme_Detail,@Show,@Create_Date,@ProgrammeCateID,@Price,@Image,@ProductType)";
+        try
+        {
+            string sql = "insert into Programmes(Programme_ID,Programme_Title,Programme_Detail,Show,Create_Date,ProgrammeCateID,Price,Image,ProductType) values(@Programme_ID,@Programme_Title,@Programme_Detail,@Show,@Create_Date,@ProgrammeCateID,@Price,@Image,@ProductType)";
 
-        SqlCommand cmd = new SqlCommand(sql, cn);
-        cmd.CommandType = System.Data.CommandType.Text;
-        // Programme_ID and ProgrammeCateID go in as BigInt; the other fields, Price and
-        // Create_Date included, are sent as VarChar, so the caller supplies their text form.
-        SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
-        {
-            param.Direction = System.Data.ParameterDirection.Input;
-            param.Value = Programme_ID;
-        }
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Programme_Title;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Programme_Detail;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Show;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Create_Date;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
-        }
-        param.Value = ProgrammeCateID;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Price;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Image;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = ProductType;
-        cmd.Parameters.Add(param);
+            SqlCommand cmd = new SqlCommand(sql, cn);
+            cmd.CommandType = System.Data.CommandType.Text;
+            // Programme_ID and ProgrammeCateID go in as BigInt; the other fields, Price and
+            // Create_Date included, are sent as VarChar, so the caller supplies their text form.
+            SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
+            {
+                param.Direction = System.Data.ParameterDirection.Input;
+                param.Value = Programme_ID;
+            }
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Programme_Title;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Programme_Detail;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Show;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Create_Date;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
+            }
+            param.Value = ProgrammeCateID;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Price;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Image;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = ProductType;
+            cmd.Parameters.Add(param);
 
-        {
-            cmd.ExecuteNonQuery();
+            {
+                cmd.ExecuteNonQuery();
+            }
         }
-        cn.Close();
+        finally
+        {
+            cn.Close();
+        }
     }
 
     public void DeleteProgrammes(object Programme_ID)
@@ -161,56 +168,62 @@ public class Admin_Create_Products_C
     public void Update_Programmes(object Programme_ID, object Programme_Title, object Programme_Detail, object Show, object ProgrammeCateID, object Price, object Image, object ProductType)
     {
         cn.Open();
-        string sql = "Update Programmes set Programme_Title=@Programme_Title,Programme_Detail=@Programme_Detail,Show=@Show,ProgrammeCateID=@ProgrammeCateID,Price=@Price,Image=@Image,ProductType=@ProductType where Programme_ID=@Programme_ID";
+        try
+        {
+            string sql = "Update Programmes set Programme_Title=@Programme_Title,Programme_Detail=@Programme_Detail,Show=@Show,ProgrammeCateID=@ProgrammeCateID,Price=@Price,Image=@Image,ProductType=@ProductType where Programme_ID=@Programme_ID";
 
-        SqlCommand cmd = new SqlCommand(sql, cn);
-        cmd.CommandType = System.Data.CommandType.Text;
-        SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
-        {
-            param.Direction = System.Data.ParameterDirection.Input;
-            param.Value = Programme_ID;
-        }
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Programme_Title;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Programme_Detail;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Show;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
-        }
-        param.Value = ProgrammeCateID;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Price;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = Image;
-        cmd.Parameters.Add(param);
-        {
-            param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
-        }
-        param.Value = ProductType;
-        cmd.Parameters.Add(param);
+            SqlCommand cmd = new SqlCommand(sql, cn);
+            cmd.CommandType = System.Data.CommandType.Text;
+            SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
+            {
+                param.Direction = System.Data.ParameterDirection.Input;
+                param.Value = Programme_ID;
+            }
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Programme_Title;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Programme_Detail;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Show;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
+            }
+            param.Value = ProgrammeCateID;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Price;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = Image;
+            cmd.Parameters.Add(param);
+            {
+                param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
+            }
+            param.Value = ProductType;
+            cmd.Parameters.Add(param);
 
-        {
-            cmd.ExecuteNonQuery();
+            {
+                cmd.ExecuteNonQuery();
+            }
         }
-        cn.Close();
+        finally
+        {
+            cn.Close();
+        }
     }
 
     /// <summary>

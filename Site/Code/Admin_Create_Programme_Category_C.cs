@@ -36,33 +36,38 @@ public class Admin_Create_Programme_Category_C
     public void Insert_Programme_Category(object ProgrammeCateID,object ProgrammeCateName,object Show,object Create_Date,object image)
     {
         cn.Open();
-        string qry = "insert into Programme_Category(ProgrammeCateID,ProgrammeCateName,Show,Create_Date,image) values(@ProgrammeCateID,@ProgrammeCateName,@Show,@Create_Date,@image)";
-        SqlCommand cmd = new SqlCommand(qry, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter param = new SqlParameter("@ProgrammeCateID",SqlDbType.BigInt);
-        param.Direction = ParameterDirection.Input;
-        param.Value = ProgrammeCateID;
-        cmd.Parameters.Add(param);
+        try
+        {
+            string qry = "insert into Programme_Category(ProgrammeCateID,ProgrammeCateName,Show,Create_Date,image) values(@ProgrammeCateID,@ProgrammeCateName,@Show,@Create_Date,@image)";
+            SqlCommand cmd = new SqlCommand(qry, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter param = new SqlParameter("@ProgrammeCateID",SqlDbType.BigInt);
+            param.Direction = ParameterDirection.Input;
+            param.Value = ProgrammeCateID;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@ProgrammeCateName",SqlDbType.VarChar);
-        param.Value = ProgrammeCateName;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@ProgrammeCateName",SqlDbType.VarChar);
+            param.Value = ProgrammeCateName;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Show",SqlDbType.VarChar);
-        param.Value = Show;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Show",SqlDbType.VarChar);
+            param.Value = Show;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Create_Date",SqlDbType.VarChar);
-        param.Value = Create_Date;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Create_Date",SqlDbType.VarChar);
+            param.Value = Create_Date;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@image",SqlDbType.VarChar);
-        param.Value = image;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@image",SqlDbType.VarChar);
+            param.Value = image;
+            cmd.Parameters.Add(param);
 
-        cmd.ExecuteNonQuery();
-
-        cn.Close();
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
     public void DeleteProgramme_Category(object ProgrammeCateID)
@@ -92,29 +97,34 @@ public class Admin_Create_Programme_Category_C
     public void Update_Programme_Category(object ProgrammeCateID,object ProgrammeCateName,object Show,object image)
     {
         cn.Open();
-        string qry = "Update Programme_Category set ProgrammeCateName=@ProgrammeCateName,Show=@Show,image=@image where ProgrammeCateID=@ProgrammeCateID";
-        SqlCommand cmd = new SqlCommand(qry, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter param = new SqlParameter("@ProgrammeCateID",SqlDbType.BigInt);
-        param.Direction = ParameterDirection.Input;
-        param.Value = ProgrammeCateID;
-        cmd.Parameters.Add(param);
+        try
+        {
+            string qry = "Update Programme_Category set ProgrammeCateName=@ProgrammeCateName,Show=@Show,image=@image where ProgrammeCateID=@ProgrammeCateID";
+            SqlCommand cmd = new SqlCommand(qry, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter param = new SqlParameter("@ProgrammeCateID",SqlDbType.BigInt);
+            param.Direction = ParameterDirection.Input;
+            param.Value = ProgrammeCateID;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@ProgrammeCateName",SqlDbType.VarChar);
-        param.Value = ProgrammeCateName;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@ProgrammeCateName",SqlDbType.VarChar);
+            param.Value = ProgrammeCateName;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Show",SqlDbType.VarChar);
-        param.Value = Show;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Show",SqlDbType.VarChar);
+            param.Value = Show;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@image",SqlDbType.VarChar);
-        param.Value = image;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@image",SqlDbType.VarChar);
+            param.Value = image;
+            cmd.Parameters.Add(param);
        
-        cmd.ExecuteNonQuery();
-
-        cn.Close();
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
     public bool CategoryTitle_exist(object ProgrammeCateName)

@@ -161,33 +161,38 @@ public class Admin_Front_Gallary_C
      public void UpdatedFront_Gallary(object Gallary_ID,object Caption,object Image,object Show, object Category_ID)
      {
          cn.Open();
-         string qry = "Update Front_Gallary set Caption=@Caption,Image=@Image,Show=@Show,Category_ID=@Category_ID where Gallary_ID=@Gallary_ID";
-         SqlCommand cmd = new SqlCommand(qry, cn);
-         cmd.CommandType = CommandType.Text;
-         SqlParameter param = new SqlParameter("@Gallary_ID", SqlDbType.BigInt);
-         param.Direction = ParameterDirection.Input;
-         param.Value = Gallary_ID;
-         cmd.Parameters.Add(param);
+         try
+         {
+             string qry = "Update Front_Gallary set Caption=@Caption,Image=@Image,Show=@Show,Category_ID=@Category_ID where Gallary_ID=@Gallary_ID";
+             SqlCommand cmd = new SqlCommand(qry, cn);
+             cmd.CommandType = CommandType.Text;
+             SqlParameter param = new SqlParameter("@Gallary_ID", SqlDbType.BigInt);
+             param.Direction = ParameterDirection.Input;
+             param.Value = Gallary_ID;
+             cmd.Parameters.Add(param);
 
-         param = new SqlParameter("@Caption", SqlDbType.VarChar);
-         param.Value = Caption;
-         cmd.Parameters.Add(param);
+             param = new SqlParameter("@Caption", SqlDbType.VarChar);
+             param.Value = Caption;
+             cmd.Parameters.Add(param);
 
-         param = new SqlParameter("@Image", SqlDbType.VarChar);
-         param.Value = Image;
-         cmd.Parameters.Add(param);
+             param = new SqlParameter("@Image", SqlDbType.VarChar);
+             param.Value = Image;
+             cmd.Parameters.Add(param);
 
-         param = new SqlParameter("@Show", SqlDbType.VarChar);
-         param.Value = Show;
-         cmd.Parameters.Add(param);
+             param = new SqlParameter("@Show", SqlDbType.VarChar);
+             param.Value = Show;
+             cmd.Parameters.Add(param);
 
-         param = new SqlParameter("@Category_ID", SqlDbType.BigInt);
-         param.Value = Category_ID;
-         cmd.Parameters.Add(param);
+             param = new SqlParameter("@Category_ID", SqlDbType.BigInt);
+             param.Value = Category_ID;
+             cmd.Parameters.Add(param);
 
-         cmd.ExecuteNonQuery();
-
-         cn.Close();
+             cmd.ExecuteNonQuery();
+         }
+         finally
+         {
+             cn.Close();
+         }
      }
 
      public DataSet GetProgrammesByCategory(object ProgrammeCateID)

@@ -39,37 +39,42 @@ public class Admin_UploadTC_C
     public void Insert_Upload_TC(object ID,object Name,object Roll_No,object Admission_No,object Image,object Show)
     {
         cn.Open();
-        string qry = "insert into Upload_TC(ID,Name,Roll_No,Admission_No,Image,Show) values(@ID,@Name,@Roll_No,@Admission_No,@Image,@Show)";
-        SqlCommand cmd = new SqlCommand(qry, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter param = new SqlParameter("@ID",SqlDbType.BigInt);
-        param.Direction = ParameterDirection.Input;
-        param.Value = ID;
-        cmd.Parameters.Add(param);
+        try
+        {
+            string qry = "insert into Upload_TC(ID,Name,Roll_No,Admission_No,Image,Show) values(@ID,@Name,@Roll_No,@Admission_No,@Image,@Show)";
+            SqlCommand cmd = new SqlCommand(qry, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter param = new SqlParameter("@ID",SqlDbType.BigInt);
+            param.Direction = ParameterDirection.Input;
+            param.Value = ID;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Name",SqlDbType.VarChar);
-        param.Value = Name;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Name",SqlDbType.VarChar);
+            param.Value = Name;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Roll_No",SqlDbType.VarChar);
-        param.Value = Roll_No;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Roll_No",SqlDbType.VarChar);
+            param.Value = Roll_No;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Admission_No",SqlDbType.VarChar);
-        param.Value = Admission_No;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Admission_No",SqlDbType.VarChar);
+            param.Value = Admission_No;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Image",SqlDbType.VarChar);
-        param.Value = Image;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Image",SqlDbType.VarChar);
+            param.Value = Image;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Show",SqlDbType.VarChar);
-        param.Value = Show;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Show",SqlDbType.VarChar);
+            param.Value = Show;
+            cmd.Parameters.Add(param);
 
-        cmd.ExecuteNonQuery();
-
-        cn.Close();
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
     public void DeleteUpload_TC(object ID)
@@ -99,37 +104,42 @@ public class Admin_UploadTC_C
     public void Update_Upload_TC(object ID,object Name,object Roll_No,object Admission_No,object Image,object Show)
     {
         cn.Open();
-        string qry = "Update Upload_TC set Name=@Name,Roll_No=@Roll_No,Admission_No=@Admission_No,Image=@Image,Show=@Show where ID=@ID";
-        SqlCommand cmd = new SqlCommand(qry, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter param = new SqlParameter("@ID",SqlDbType.BigInt);
-        param.Direction = ParameterDirection.Input;
-        param.Value = ID;
-        cmd.Parameters.Add(param);
+        try
+        {
+            string qry = "Update Upload_TC set Name=@Name,Roll_No=@Roll_No,Admission_No=@Admission_No,Image=@Image,Show=@Show where ID=@ID";
+            SqlCommand cmd = new SqlCommand(qry, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter param = new SqlParameter("@ID",SqlDbType.BigInt);
+            param.Direction = ParameterDirection.Input;
+            param.Value = ID;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Name",SqlDbType.VarChar);
-        param.Value = Name;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Name",SqlDbType.VarChar);
+            param.Value = Name;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Roll_No",SqlDbType.VarChar);
-        param.Value = Roll_No;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Roll_No",SqlDbType.VarChar);
+            param.Value = Roll_No;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Admission_No",SqlDbType.VarChar);
-        param.Value = Admission_No;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Admission_No",SqlDbType.VarChar);
+            param.Value = Admission_No;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Image",SqlDbType.VarChar);
-        param.Value = Image;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Image",SqlDbType.VarChar);
+            param.Value = Image;
+            cmd.Parameters.Add(param);
     
-        param=new SqlParameter("@Show",SqlDbType.VarChar);
-        param.Value = Show;
-        cmd.Parameters.Add(param);
+            param=new SqlParameter("@Show",SqlDbType.VarChar);
+            param.Value = Show;
+            cmd.Parameters.Add(param);
 
-        cmd.ExecuteNonQuery();
-
-        cn.Close();
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
     public bool Roll_No_exist(object Roll_No)

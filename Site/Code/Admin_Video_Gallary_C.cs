@@ -175,30 +175,33 @@ public class Admin_Video_Gallary_C
     public void UpdatedFront_Gallary(Object ID, Object Caption, Object URL, Object Show)
     {
         cn.Open();
+        try
+        {
+            System.String str5 = @"Update Video_Gallary set Caption=@Caption,URL=@URL,Show=@Show where ID=@ID";
 
-        System.String str5 = @"Update Video_Gallary set Caption=@Caption,URL=@URL,Show=@Show where ID=@ID";
+            System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
+            cmd5.CommandType = System.Data.CommandType.Text;
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.CommandType = System.Data.CommandType.Text;
+            System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
 
-        System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
-
-        par5.Direction = System.Data.ParameterDirection.Input;
-        par5.Value = ID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Caption", System.Data.SqlDbType.VarChar);
-        par5.Value = Caption;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@URL", System.Data.SqlDbType.VarChar);
-        par5.Value = URL;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-        par5.Value = Show;
-        cmd5.Parameters.Add(par5);
-        cmd5.ExecuteNonQuery();
-
-        cn.Close();
-
+            par5.Direction = System.Data.ParameterDirection.Input;
+            par5.Value = ID;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Caption", System.Data.SqlDbType.VarChar);
+            par5.Value = Caption;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@URL", System.Data.SqlDbType.VarChar);
+            par5.Value = URL;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Show", System.Data.SqlDbType.VarChar);
+            par5.Value = Show;
+            cmd5.Parameters.Add(par5);
+            cmd5.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
 }

@@ -43,174 +43,177 @@ public class Admission_Registration_C
     public void Insert_Admission_Reg(Object ID, Object FirstName, Object Surname, Object DOB, Object Gender, Object Category, Object Religion, Object AadharNo, Object SamagraID, Object FName, Object FQualification, Object FOccupation, Object FWorkingAddress, Object FCompanyName, Object FDesignation, Object FAnnualIncome, Object FMobileNo, Object FEmail_ID, Object FAadharNo, Object FSamagraID, Object MName, Object MQualification, Object MOccupation, Object MWorkingAddress, Object MCompanyName, Object MDesignation, Object MAnnualIncome, Object MMobileNo, Object MEmail_ID, Object MAadharNo, Object MSamagraID, Object GName, Object GQualification, Object GOccupation, Object GWorkingAddress, Object GCompanyName, Object GAnnualIncome, Object GMobileNo, Object GEmail_ID, Object OName, Object OClass, Object PreviousSchoolName, Object ReasonForChoose, Object BusFacility, Object Create_Date,Object Class,Object Board)
     {
         cn.Open();
+        try
+        {
+            // The column list and the VALUES list are paired by position, while the parameters below
+            // are bound by name. Adding a field means adding it at the same position in both lists and
+            // adding one parameter with that name.
+            System.String str5 = @"insert into Admission_Registration(ID,FirstName,Surname,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board) values(@ID,@FirstName,@Surname,@DOB,@Gender,@Category,@Religion,@AadharNo,@SamagraID,@FName,@FQualification,@FOccupation,@FWorkingAddress,@FCompanyName,@FDesignation,@FAnnualIncome,@FMobileNo,@FEmail_ID,@FAadharNo,@FSamagraID,@MName,@MQualification,@MOccupation,@MWorkingAddress,@MCompanyName,@MDesignation,@MAnnualIncome,@MMobileNo,@MEmail_ID,@MAadharNo,@MSamagraID,@GName,@GQualification,@GOccupation,@GWorkingAddress,@GCompanyName,@GAnnualIncome,@GMobileNo,@GEmail_ID,@OName,@OClass,@PreviousSchoolName,@ReasonForChoose,@BusFacility,@Create_Date,@Class,@Board)";
 
-        // The column list and the VALUES list are paired by position, while the parameters below
-        // are bound by name. Adding a field means adding it at the same position in both lists and
-        // adding one parameter with that name.
-        System.String str5 = @"insert into Admission_Registration(ID,FirstName,Surname,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board) values(@ID,@FirstName,@Surname,@DOB,@Gender,@Category,@Religion,@AadharNo,@SamagraID,@FName,@FQualification,@FOccupation,@FWorkingAddress,@FCompanyName,@FDesignation,@FAnnualIncome,@FMobileNo,@FEmail_ID,@FAadharNo,@FSamagraID,@MName,@MQualification,@MOccupation,@MWorkingAddress,@MCompanyName,@MDesignation,@MAnnualIncome,@MMobileNo,@MEmail_ID,@MAadharNo,@MSamagraID,@GName,@GQualification,@GOccupation,@GWorkingAddress,@GCompanyName,@GAnnualIncome,@GMobileNo,@GEmail_ID,@OName,@OClass,@PreviousSchoolName,@ReasonForChoose,@BusFacility,@Create_Date,@Class,@Board)";
+            System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
+            cmd5.CommandType = System.Data.CommandType.Text;
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.CommandType = System.Data.CommandType.Text;
+            // Only ID is sent as BigInt. Every other value goes as VarChar, DOB and Create_Date
+            // included, so those dates are stored as whatever text the caller passes.
+            System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
 
-        // Only ID is sent as BigInt. Every other value goes as VarChar, DOB and Create_Date
-        // included, so those dates are stored as whatever text the caller passes.
-        System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
+            par5.Direction = System.Data.ParameterDirection.Input;
+            par5.Value = ID;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FirstName", System.Data.SqlDbType.VarChar);
+            par5.Value = FirstName;
+            cmd5.Parameters.Add(par5);
 
-        par5.Direction = System.Data.ParameterDirection.Input;
-        par5.Value = ID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FirstName", System.Data.SqlDbType.VarChar);
-        par5.Value = FirstName;
-        cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Surname", System.Data.SqlDbType.VarChar);
+            par5.Value = Surname;
+            cmd5.Parameters.Add(par5);
 
-        par5 = new System.Data.SqlClient.SqlParameter("@Surname", System.Data.SqlDbType.VarChar);
-        par5.Value = Surname;
-        cmd5.Parameters.Add(par5);
-
-        // DOB is stored as text, and nothing here checks its format.
-        par5 = new System.Data.SqlClient.SqlParameter("@DOB", System.Data.SqlDbType.VarChar);
-        par5.Value = DOB;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Gender", System.Data.SqlDbType.VarChar);
-        par5.Value = Gender;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Category", System.Data.SqlDbType.VarChar);
-        par5.Value = Category;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Religion", System.Data.SqlDbType.VarChar);
-        par5.Value = Religion;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@AadharNo", System.Data.SqlDbType.VarChar);
-        par5.Value = AadharNo;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@SamagraID", System.Data.SqlDbType.VarChar);
-        par5.Value = SamagraID;
-        cmd5.Parameters.Add(par5);
-        // The F and M groups have the same eleven fields, each ending with AadharNo and SamagraID.
-        par5 = new System.Data.SqlClient.SqlParameter("@FName", System.Data.SqlDbType.VarChar);
-        par5.Value = FName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FQualification", System.Data.SqlDbType.VarChar);
-        par5.Value = FQualification;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FOccupation", System.Data.SqlDbType.VarChar);
-        par5.Value = FOccupation;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FWorkingAddress", System.Data.SqlDbType.VarChar);
-        par5.Value = FWorkingAddress;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FCompanyName", System.Data.SqlDbType.VarChar);
-        par5.Value = FCompanyName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FDesignation", System.Data.SqlDbType.VarChar);
-        par5.Value = FDesignation;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FAnnualIncome", System.Data.SqlDbType.VarChar);
-        par5.Value = FAnnualIncome;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FMobileNo", System.Data.SqlDbType.VarChar);
-        par5.Value = FMobileNo;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FEmail_ID", System.Data.SqlDbType.VarChar);
-        par5.Value = FEmail_ID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FAadharNo", System.Data.SqlDbType.VarChar);
-        par5.Value = FAadharNo;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@FSamagraID", System.Data.SqlDbType.VarChar);
-        par5.Value = FSamagraID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MName", System.Data.SqlDbType.VarChar);
-        par5.Value = MName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MQualification", System.Data.SqlDbType.VarChar);
-        par5.Value = MQualification;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MOccupation", System.Data.SqlDbType.VarChar);
-        par5.Value = MOccupation;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MWorkingAddress", System.Data.SqlDbType.VarChar);
-        par5.Value = MWorkingAddress;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MCompanyName", System.Data.SqlDbType.VarChar);
-        par5.Value = MCompanyName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MDesignation", System.Data.SqlDbType.VarChar);
-        par5.Value = MDesignation;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MAnnualIncome", System.Data.SqlDbType.VarChar);
-        par5.Value = MAnnualIncome;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MMobileNo", System.Data.SqlDbType.VarChar);
-        par5.Value = MMobileNo;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MEmail_ID", System.Data.SqlDbType.VarChar);
-        par5.Value = MEmail_ID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MAadharNo", System.Data.SqlDbType.VarChar);
-        par5.Value = MAadharNo;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@MSamagraID", System.Data.SqlDbType.VarChar);
-        par5.Value = MSamagraID;
-        cmd5.Parameters.Add(par5);
-        // The G group has eight fields and stops after GEmail_ID. It has no Designation, AadharNo
-        // or SamagraID, which matches the column list.
-        par5 = new System.Data.SqlClient.SqlParameter("@GName", System.Data.SqlDbType.VarChar);
-        par5.Value = GName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GQualification", System.Data.SqlDbType.VarChar);
-        par5.Value = GQualification;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GOccupation", System.Data.SqlDbType.VarChar);
-        par5.Value = GOccupation;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GWorkingAddress", System.Data.SqlDbType.VarChar);
-        par5.Value = GWorkingAddress;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GCompanyName", System.Data.SqlDbType.VarChar);
-        par5.Value = GCompanyName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GAnnualIncome", System.Data.SqlDbType.VarChar);
-        par5.Value = GAnnualIncome;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GMobileNo", System.Data.SqlDbType.VarChar);
-        par5.Value = GMobileNo;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@GEmail_ID", System.Data.SqlDbType.VarChar);
-        par5.Value = GEmail_ID;
-        cmd5.Parameters.Add(par5);
-        // OName and OClass come right after the G group in both lists. Keep that position if
-        // columns are added around them.
-        par5 = new System.Data.SqlClient.SqlParameter("@OName", System.Data.SqlDbType.VarChar);
-        par5.Value = OName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@OClass", System.Data.SqlDbType.VarChar);
-        par5.Value = OClass;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@PreviousSchoolName", System.Data.SqlDbType.VarChar);
-        par5.Value = PreviousSchoolName;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@ReasonForChoose", System.Data.SqlDbType.VarChar);
-        par5.Value = ReasonForChoose;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@BusFacility", System.Data.SqlDbType.VarChar);
-        par5.Value = BusFacility;
-        cmd5.Parameters.Add(par5);
-        // Create_Date must be dd-mm-yyyy text (SQL Server style 105) for ViewDateItem to filter on
-        // it. Any other format makes that query fail.
-        par5 = new System.Data.SqlClient.SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
-        par5.Value = Create_Date;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Class", System.Data.SqlDbType.VarChar);
-        par5.Value = Class;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Board", System.Data.SqlDbType.VarChar);
-        par5.Value = Board;
-        cmd5.Parameters.Add(par5);
-        cmd5.ExecuteNonQuery();
-
-        cn.Close();
-
+            // DOB is stored as text, and nothing here checks its format.
+            par5 = new System.Data.SqlClient.SqlParameter("@DOB", System.Data.SqlDbType.VarChar);
+            par5.Value = DOB;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Gender", System.Data.SqlDbType.VarChar);
+            par5.Value = Gender;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Category", System.Data.SqlDbType.VarChar);
+            par5.Value = Category;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Religion", System.Data.SqlDbType.VarChar);
+            par5.Value = Religion;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@AadharNo", System.Data.SqlDbType.VarChar);
+            par5.Value = AadharNo;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@SamagraID", System.Data.SqlDbType.VarChar);
+            par5.Value = SamagraID;
+            cmd5.Parameters.Add(par5);
+            // The F and M groups have the same eleven fields, each ending with AadharNo and SamagraID.
+            par5 = new System.Data.SqlClient.SqlParameter("@FName", System.Data.SqlDbType.VarChar);
+            par5.Value = FName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FQualification", System.Data.SqlDbType.VarChar);
+            par5.Value = FQualification;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FOccupation", System.Data.SqlDbType.VarChar);
+            par5.Value = FOccupation;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FWorkingAddress", System.Data.SqlDbType.VarChar);
+            par5.Value = FWorkingAddress;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FCompanyName", System.Data.SqlDbType.VarChar);
+            par5.Value = FCompanyName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FDesignation", System.Data.SqlDbType.VarChar);
+            par5.Value = FDesignation;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FAnnualIncome", System.Data.SqlDbType.VarChar);
+            par5.Value = FAnnualIncome;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FMobileNo", System.Data.SqlDbType.VarChar);
+            par5.Value = FMobileNo;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FEmail_ID", System.Data.SqlDbType.VarChar);
+            par5.Value = FEmail_ID;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FAadharNo", System.Data.SqlDbType.VarChar);
+            par5.Value = FAadharNo;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@FSamagraID", System.Data.SqlDbType.VarChar);
+            par5.Value = FSamagraID;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MName", System.Data.SqlDbType.VarChar);
+            par5.Value = MName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MQualification", System.Data.SqlDbType.VarChar);
+            par5.Value = MQualification;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MOccupation", System.Data.SqlDbType.VarChar);
+            par5.Value = MOccupation;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MWorkingAddress", System.Data.SqlDbType.VarChar);
+            par5.Value = MWorkingAddress;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MCompanyName", System.Data.SqlDbType.VarChar);
+            par5.Value = MCompanyName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MDesignation", System.Data.SqlDbType.VarChar);
+            par5.Value = MDesignation;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MAnnualIncome", System.Data.SqlDbType.VarChar);
+            par5.Value = MAnnualIncome;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MMobileNo", System.Data.SqlDbType.VarChar);
+            par5.Value = MMobileNo;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MEmail_ID", System.Data.SqlDbType.VarChar);
+            par5.Value = MEmail_ID;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MAadharNo", System.Data.SqlDbType.VarChar);
+            par5.Value = MAadharNo;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@MSamagraID", System.Data.SqlDbType.VarChar);
+            par5.Value = MSamagraID;
+            cmd5.Parameters.Add(par5);
+            // The G group has eight fields and stops after GEmail_ID. It has no Designation, AadharNo
+            // or SamagraID, which matches the column list.
+            par5 = new System.Data.SqlClient.SqlParameter("@GName", System.Data.SqlDbType.VarChar);
+            par5.Value = GName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GQualification", System.Data.SqlDbType.VarChar);
+            par5.Value = GQualification;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GOccupation", System.Data.SqlDbType.VarChar);
+            par5.Value = GOccupation;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GWorkingAddress", System.Data.SqlDbType.VarChar);
+            par5.Value = GWorkingAddress;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GCompanyName", System.Data.SqlDbType.VarChar);
+            par5.Value = GCompanyName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GAnnualIncome", System.Data.SqlDbType.VarChar);
+            par5.Value = GAnnualIncome;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GMobileNo", System.Data.SqlDbType.VarChar);
+            par5.Value = GMobileNo;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@GEmail_ID", System.Data.SqlDbType.VarChar);
+            par5.Value = GEmail_ID;
+            cmd5.Parameters.Add(par5);
+            // OName and OClass come right after the G group in both lists. Keep that position if
+            // columns are added around them.
+            par5 = new System.Data.SqlClient.SqlParameter("@OName", System.Data.SqlDbType.VarChar);
+            par5.Value = OName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@OClass", System.Data.SqlDbType.VarChar);
+            par5.Value = OClass;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@PreviousSchoolName", System.Data.SqlDbType.VarChar);
+            par5.Value = PreviousSchoolName;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@ReasonForChoose", System.Data.SqlDbType.VarChar);
+            par5.Value = ReasonForChoose;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@BusFacility", System.Data.SqlDbType.VarChar);
+            par5.Value = BusFacility;
+            cmd5.Parameters.Add(par5);
+            // Create_Date must be dd-mm-yyyy text (SQL Server style 105) for ViewDateItem to filter on
+            // it. Any other format makes that query fail.
+            par5 = new System.Data.SqlClient.SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
+            par5.Value = Create_Date;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Class", System.Data.SqlDbType.VarChar);
+            par5.Value = Class;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Board", System.Data.SqlDbType.VarChar);
+            par5.Value = Board;
+            cmd5.Parameters.Add(par5);
+            cmd5.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
     /// <summary>
@@ -260,22 +263,27 @@ public class Admission_Registration_C
     public System.Data.DataSet ViewDateItem(Object fromdate, Object todate)
     {
         cn.Open();
-        System.String str5;
-        // The column list matches GetAllAdmission_Reg, so callers get the same shape from either
-        // method.
-        str5 = "SELECT ID,(FirstName+' '+Surname) AS Name,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration where "
-            + " convert(datetime,Create_Date,105) between convert(datetime,@fromdate,105)"
-            + " and convert(datetime,@todate,105) order by Create_Date desc";
+        try
+        {
+            System.String str5;
+            // The column list matches GetAllAdmission_Reg, so callers get the same shape from either
+            // method.
+            str5 = "SELECT ID,(FirstName+' '+Surname) AS Name,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration where "
+                + " convert(datetime,Create_Date,105) between convert(datetime,@fromdate,105)"
+                + " and convert(datetime,@todate,105) order by convert(datetime,Create_Date,105) desc";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        da5.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
-        da5.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+            System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
+            da5.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
+            da5.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
+            System.Data.DataSet ds5 = new System.Data.DataSet();
+            da5.Fill(ds5);
 
-        cn.Close();
-
-        return ds5;
+            return ds5;
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
     /// <summary>
     /// An ID that matches no row deletes nothing and raises no error.

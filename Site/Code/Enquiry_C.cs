@@ -43,37 +43,40 @@ public class Enquiry_C
     public void Insert_User_Enquiry(Object ID, Object Name, Object Mobile_No, Object Email_Id, Object Create_Date, Object Message)
     {
         cn.Open();
+        try
+        {
+            System.String str5 = @"insert into User_Enquiry(ID,Name,Mobile_No,Email_Id,Create_Date,Message) values(@ID,@Name,@Mobile_No,@Email_Id,@Create_Date,@Message)";
 
-        System.String str5 = @"insert into User_Enquiry(ID,Name,Mobile_No,Email_Id,Create_Date,Message) values(@ID,@Name,@Mobile_No,@Email_Id,@Create_Date,@Message)";
+            System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
+            cmd5.CommandType = System.Data.CommandType.Text;
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.CommandType = System.Data.CommandType.Text;
+            System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
 
-        System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
+            par5.Direction = System.Data.ParameterDirection.Input;
+            par5.Value = ID;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Name", System.Data.SqlDbType.VarChar);
+            par5.Value = Name;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Mobile_No", System.Data.SqlDbType.VarChar);
+            par5.Value = Mobile_No;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Email_Id", System.Data.SqlDbType.VarChar);
+            par5.Value = Email_Id;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
+            par5.Value = Create_Date;
+            cmd5.Parameters.Add(par5);
+            par5 = new System.Data.SqlClient.SqlParameter("@Message", System.Data.SqlDbType.VarChar);
+            par5.Value = Message;
+            cmd5.Parameters.Add(par5);
 
-        par5.Direction = System.Data.ParameterDirection.Input;
-        par5.Value = ID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Name", System.Data.SqlDbType.VarChar);
-        par5.Value = Name;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Mobile_No", System.Data.SqlDbType.VarChar);
-        par5.Value = Mobile_No;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Email_Id", System.Data.SqlDbType.VarChar);
-        par5.Value = Email_Id;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
-        par5.Value = Create_Date;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Message", System.Data.SqlDbType.VarChar);
-        par5.Value = Message;
-        cmd5.Parameters.Add(par5);
-
-        cmd5.ExecuteNonQuery();
-
-        cn.Close();
-
+            cmd5.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
     public System.Data.DataSet GetAllUser_Enquiry()
@@ -119,19 +122,24 @@ public class Enquiry_C
     public System.Data.DataSet ViewDateItem(Object fromdate, Object todate)
     {
         cn.Open();
-        System.String str5;
-        str5 = "Select ID,Name,Mobile_No,Email_Id,Create_Date,Message from User_Enquiry where "
-            + " convert(datetime,Create_Date,105) between convert(datetime,@fromdate,105)"
-            + " and convert(datetime,@todate,105) order by Create_Date desc";
+        try
+        {
+            System.String str5;
+            str5 = "Select ID,Name,Mobile_No,Email_Id,Create_Date,Message from User_Enquiry where "
+                + " convert(datetime,Create_Date,105) between convert(datetime,@fromdate,105)"
+                + " and convert(datetime,@todate,105) order by convert(datetime,Create_Date,105) desc";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        da5.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
-        da5.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+            System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
+            da5.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
+            da5.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
+            System.Data.DataSet ds5 = new System.Data.DataSet();
+            da5.Fill(ds5);
 
-        cn.Close();
-
-        return ds5;
+            return ds5;
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 }

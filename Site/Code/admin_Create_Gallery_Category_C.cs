@@ -44,27 +44,33 @@ public class Admin_Create_Gallery_Category_C
     public void Insert_Programme_Category(object ProgrammeCateID, object ProgrammeCateName, object Show, object Create_Date, object image)
     {
         cn.Open();
-        string str = "insert into Gallery_Category(ProgrammeCateID,ProgrammeCateName,Show,Create_Date,image) values(@ProgrammeCateID,@ProgrammeCateName,@Show,@Create_Date,@image)";
-        SqlCommand cmd = new SqlCommand(str, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter pm = new SqlParameter("@ProgrammeCateID", SqlDbType.BigInt);
-        pm.Direction = ParameterDirection.Input;
-        pm.Value = ProgrammeCateID;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@ProgrammeCateName", SqlDbType.VarChar);
-        pm.Value = ProgrammeCateName;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Show", SqlDbType.VarChar);
-        pm.Value = Show;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Create_Date", SqlDbType.VarChar);
-        pm.Value = Create_Date;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@image", SqlDbType.VarChar);
-        pm.Value = image;
-        cmd.Parameters.Add(pm);
-        cmd.ExecuteNonQuery();
-        cn.Close();
+        try
+        {
+            string str = "insert into Gallery_Category(ProgrammeCateID,ProgrammeCateName,Show,Create_Date,image) values(@ProgrammeCateID,@ProgrammeCateName,@Show,@Create_Date,@image)";
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter pm = new SqlParameter("@ProgrammeCateID", SqlDbType.BigInt);
+            pm.Direction = ParameterDirection.Input;
+            pm.Value = ProgrammeCateID;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@ProgrammeCateName", SqlDbType.VarChar);
+            pm.Value = ProgrammeCateName;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Show", SqlDbType.VarChar);
+            pm.Value = Show;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Create_Date", SqlDbType.VarChar);
+            pm.Value = Create_Date;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@image", SqlDbType.VarChar);
+            pm.Value = image;
+            cmd.Parameters.Add(pm);
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
     public void DeleteProgramme_Category(object ProgrammeCateID)
     {
@@ -94,24 +100,30 @@ public class Admin_Create_Gallery_Category_C
     public void Update_Programme_Category(object ProgrammeCateID, object ProgrammeCateName, object Show,object image)
     {
         cn.Open();
-        string str = "Update Gallery_Category set ProgrammeCateName=@ProgrammeCateName,Show=@Show,image=@image where ProgrammeCateID=@ProgrammeCateID";
-        SqlCommand cmd = new SqlCommand(str, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter pm = new SqlParameter("@ProgrammeCateID", SqlDbType.BigInt);
-        pm.Direction = ParameterDirection.Input;
-        pm.Value = ProgrammeCateID;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@ProgrammeCateName", SqlDbType.VarChar);
-        pm.Value = ProgrammeCateName;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Show", SqlDbType.VarChar);
-        pm.Value = Show;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@image", SqlDbType.VarChar);
-        pm.Value = image;
-        cmd.Parameters.Add(pm);
-        cmd.ExecuteNonQuery();
-        cn.Close();
+        try
+        {
+            string str = "Update Gallery_Category set ProgrammeCateName=@ProgrammeCateName,Show=@Show,image=@image where ProgrammeCateID=@ProgrammeCateID";
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter pm = new SqlParameter("@ProgrammeCateID", SqlDbType.BigInt);
+            pm.Direction = ParameterDirection.Input;
+            pm.Value = ProgrammeCateID;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@ProgrammeCateName", SqlDbType.VarChar);
+            pm.Value = ProgrammeCateName;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Show", SqlDbType.VarChar);
+            pm.Value = Show;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@image", SqlDbType.VarChar);
+            pm.Value = image;
+            cmd.Parameters.Add(pm);
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
     /// <summary>
     /// Returns true when the name is free (no matching row) and false when it is already taken, the

@@ -144,23 +144,29 @@ public class Admin_Latest_News_C
     public void UpdatedNew(object News_ID, object News, object Show, object News_Detail)
     {
         cn.Open();
-        string str = "Update Latest_News set News=@News,Show=@Show,News_Detail=@News_Detail where News_ID=@News_ID";
-        SqlCommand cmd = new SqlCommand(str, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter pm = new SqlParameter("@News_ID", SqlDbType.BigInt);
-        pm.Direction = ParameterDirection.Input;
-        pm.Value = News_ID;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@News", SqlDbType.VarChar);
-        pm.Value = News;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Show", SqlDbType.VarChar);
-        pm.Value = Show;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@News_Detail", SqlDbType.VarChar);
-        pm.Value = News_Detail;
-        cmd.Parameters.Add(pm);
-        cmd.ExecuteNonQuery();
-        cn.Close();
+        try
+        {
+            string str = "Update Latest_News set News=@News,Show=@Show,News_Detail=@News_Detail where News_ID=@News_ID";
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter pm = new SqlParameter("@News_ID", SqlDbType.BigInt);
+            pm.Direction = ParameterDirection.Input;
+            pm.Value = News_ID;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@News", SqlDbType.VarChar);
+            pm.Value = News;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Show", SqlDbType.VarChar);
+            pm.Value = Show;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@News_Detail", SqlDbType.VarChar);
+            pm.Value = News_Detail;
+            cmd.Parameters.Add(pm);
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 }

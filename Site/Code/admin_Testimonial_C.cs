@@ -15,21 +15,27 @@ public class Admin_Testimonial_C
     public int TestimonialID()
     {
         cn.Open();
-        String strind = "select max(Tes_ID)from Testimonial";
-        SqlDataAdapter ada = new SqlDataAdapter(strind, cn);
-        DataSet dsid = new DataSet();
-        ada.Fill(dsid);
-        cn.Close();
-        int id;
-        if (dsid.Tables[0].Rows[0].ItemArray[0].ToString() == "")
+        try
         {
-            return 1;
+            String strind = "select max(Tes_ID)from Testimonial";
+            SqlDataAdapter ada = new SqlDataAdapter(strind, cn);
+            DataSet dsid = new DataSet();
+            ada.Fill(dsid);
+            int id;
+            if (dsid.Tables[0].Rows[0].ItemArray[0].ToString() == "")
+            {
+                return 1;
+            }
+            else
+            {
+                id = int.Parse(dsid.Tables[0].Rows[0].ItemArray[0].ToString());
+                id = id + 1;
+                return id;
+            }
         }
-        else
+        finally
         {
-            id = int.Parse(dsid.Tables[0].Rows[0].ItemArray[0].ToString());
-            id = id + 1;
-            return id;
+            cn.Close();
         }
     }
     /// <summary>
@@ -113,27 +119,33 @@ public class Admin_Testimonial_C
     public void UpdatedTestimonial(object Tes_ID, object Name, object Designation, object Detail, object Show)
     {
         cn.Open();
-        string str = "Update Testimonial set Name=@Name,Designation=@Designation,Detail=@Detail,Show=@Show where Tes_ID=@Tes_ID";
-        SqlCommand cmd = new SqlCommand(str, cn);
-        cmd.CommandType = CommandType.Text;
-        SqlParameter pm = new SqlParameter("@Tes_ID", SqlDbType.BigInt);
-        pm.Direction = ParameterDirection.Input;
-        pm.Value = Tes_ID;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Name", SqlDbType.VarChar);
-        pm.Value = Name;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Designation", SqlDbType.VarChar);
-        pm.Value = Designation;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Detail", SqlDbType.VarChar);
-        pm.Value = Detail;
-        cmd.Parameters.Add(pm);
-        pm = new SqlParameter("@Show", SqlDbType.VarChar);
-        pm.Value = Show;
-        cmd.Parameters.Add(pm);
-        cmd.ExecuteNonQuery();
-        cn.Close();
+        try
+        {
+            string str = "Update Testimonial set Name=@Name,Designation=@Designation,Detail=@Detail,Show=@Show where Tes_ID=@Tes_ID";
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
+            SqlParameter pm = new SqlParameter("@Tes_ID", SqlDbType.BigInt);
+            pm.Direction = ParameterDirection.Input;
+            pm.Value = Tes_ID;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Name", SqlDbType.VarChar);
+            pm.Value = Name;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Designation", SqlDbType.VarChar);
+            pm.Value = Designation;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Detail", SqlDbType.VarChar);
+            pm.Value = Detail;
+            cmd.Parameters.Add(pm);
+            pm = new SqlParameter("@Show", SqlDbType.VarChar);
+            pm.Value = Show;
+            cmd.Parameters.Add(pm);
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            cn.Close();
+        }
     }
 
 }
