@@ -10,6 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 public partial class Activities : System.Web.UI.Page
 {
     Admin_Create_Products_C gg = new Admin_Create_Products_C();
+    MessageC m = new MessageC();
     protected void Page_Load(object sender, EventArgs e)
     {
         try
@@ -46,6 +47,7 @@ public partial class Activities : System.Web.UI.Page
         }
         catch
         {
+            m.MsgBox("Programmes Could Not Be Shown, Please Try Again...!");
         }
     }
     public void getdata()
@@ -68,6 +70,7 @@ public partial class Activities : System.Web.UI.Page
         }
         catch
         {
+            m.MsgBox("Programmes Could Not Be Shown, Please Try Again...!");
         }
     }
     public void GetProgrammesInfoAll()
@@ -88,6 +91,7 @@ public partial class Activities : System.Web.UI.Page
         }
         catch
         {
+            m.MsgBox("Programmes Could Not Be Shown, Please Try Again...!");
         }
     }
 }

@@ -50,6 +50,7 @@ public partial class Contact_Us : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            m.MsgBox1("Enquiry Not Sent, Please Try Again...!");
         }
     }
 }

@@ -11,6 +11,7 @@ using System.Net;
 public partial class DownloadTC : System.Web.UI.Page
 {
     Admin_UploadTC_C c = new Admin_UploadTC_C();
+    MessageC m = new MessageC();
     protected void Page_Load(object sender, EventArgs e)
     {
         if (IsPostBack)
@@ -38,6 +39,7 @@ public partial class DownloadTC : System.Web.UI.Page
         }
         catch
         {
+            m.MsgBox("TC Search Failed, Please Try Again...!");
         }
     }
     protected void Button1_Click(object sender, EventArgs e)

@@ -95,6 +95,7 @@ public partial class OnlineRegistration : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            m.MsgBox1("Registration Not Saved, Please Try Again...!");
         }
     }
 }

@@ -10,6 +10,7 @@ using System.Web.UI.WebControls;
 public partial class View_onlineregistration : System.Web.UI.Page
 {
     Admission_Registration_C r = new Admission_Registration_C();
+    MessageC m = new MessageC();
     System.Globalization.CultureInfo cult = new System.Globalization.CultureInfo("gu-IN", true);
     
     protected void Page_Load(object sender, EventArgs e)
@@ -61,8 +62,8 @@ public partial class View_onlineregistration : System.Web.UI.Page
             {
                 DataSet ds = r.GetAdmission_Reg(lblRegID.Text);
                 // An empty result hides the panel instead of showing empty fields. Any exception,
-                // such as a missing column name, is swallowed, which leaves the labels filled so
-                // far and Panel1 as it was.
+                // such as a missing column name, leaves the labels filled so far and Panel1 as it
+                // was, and shows a message.
                 if (ds.Tables[0].Rows.Count != 0)
                 {
                     // Every value is shown exactly as the data layer returns it, with no
@@ -132,6 +133,7 @@ public partial class View_onlineregistration : System.Web.UI.Page
         }
         catch (Exception)
         {
+            m.Msg("Registration Could Not Be Shown, Please Try Again...!");
         }
     }
 }

@@ -48,6 +48,7 @@ public partial class login : System.Web.UI.Page
                         UserInfo["User_ID"] = UserRagistrationNo.ToString();
                         UserInfo["User_Name"] = TxtUserName.Text;
                         UserInfo["name"] = al.getNameByUser_NameAndUser_Pass(TxtUserName.Text, TxtPassword.Text);
+                        UserInfo["Ticket"] = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(TxtUserName.Text, false, 1440));
                         Response.Cookies.Add(UserInfo);
                         UserInfo.Expires = DateTime.Now.AddDays(1);
                         Response.Redirect("~/Admin/Admin_Home.aspx");
@@ -65,6 +66,7 @@ public partial class login : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            m.Msg("Login Failed, Please Try Again");
         }
     }
 }

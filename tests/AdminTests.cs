@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -88,6 +90,18 @@ public class AdminTests
             Assert.Equal("../index.aspx", b.GoesTo);
             Assert.Equal(-1, b.RowOf("1"));
         }
+        // A cookie of that name that login did not make.
+        b.Cookies.Add(new Cookie("AdminInfo", "Role=Administration&User_ID=1&User_Name=admin", "/", Browser.Site.Host));
+        Assert.Equal("Time Out", b.Open("Admin/View_Enquiry.aspx").Alert);
+    }
+
+    [Fact]
+    public void A_form_posted_after_the_AdminInfo_cookie_expired_changes_nothing()
+    {
+        Browser b = Browser.Admin().Open("Admin/Admin_Latest_News.aspx");
+        b.Cookies.GetCookies(Browser.Site)["AdminInfo"].Expired = true;
+        Assert.Equal("Time Out", b.Post("Button1", "TextBox1", "Late news " + Run).Alert);
+        Assert.Equal(-1, Browser.Admin().Open("Admin/Admin_Latest_News.aspx").RowOf("Late news " + Run));
     }
 
     [Fact]
@@ -183,9 +197,18 @@ public class AdminTests
         Assert.Contains(Confirm, b.Cells(b.RowOf("Ira Sen" + Run))[0]);
         Assert.NotEqual(-1, b.Post("Button2", "TxtFromDate", today, "TxtToDate", today).RowOf("Ira Sen" + Run));
 
+        // Newest first by date, not by the dd-MM-yyyy text.
+        Admission_Registration_C r = new Admission_Registration_C();
+        r.Insert_Admission_Reg(r.Max_ID(), "Om", "Sen" + Run, "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "",
+            "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "No", "25-12-2019", "I", "State");
+        Assert.Throws<SqlException>(() => r.ViewDateItem("2019-12-01", today));
+        var names = r.ViewDateItem("01-12-2019", today).Tables[0].Rows.Cast<DataRow>().Select(row => row["Name"].ToString()).ToList();
+        Assert.True(names.IndexOf("Ira Sen" + Run) < names.IndexOf("Om Sen" + Run));
+
         b.PostBack("GridView4", "Delete$" + b.RowOf("Ira Sen" + Run));
         Assert.Equal(-1, b.RowOf("Ira Sen" + Run));
         Assert.Equal(-1, b.Open("Admin/View_OnlineRegistration.aspx").RowOf("Ira Sen" + Run));
+        b.PostBack("GridView4", "Delete$" + b.RowOf("Om Sen" + Run));
     }
 
     [Fact]
@@ -196,6 +219,7 @@ public class AdminTests
             Browser b = Browser.Admin().Open("Admin/" + page).Post("Button2", "TxtFromDate", "01-01-1990", "TxtToDate", "31-12-1990");
             Assert.Equal("Record Not Found...", b.Alert);
             Assert.DoesNotContain("<td>", b.Html);
+            Assert.Contains("Conversion failed", b.Post("Button2", "TxtFromDate", "1990-01-01").Alert);
         }
     }
 }

@@ -216,7 +216,7 @@ public class PublicSiteTests
     {
         Browser b = Browser.Admin();
         Cookie cookie = b.Cookies.GetCookies(Browser.Site)["AdminInfo"];
-        Assert.Equal("Role=Administration&User_ID=1&User_Name=admin&name=Administrator", cookie.Value);
+        Assert.StartsWith("Role=Administration&User_ID=1&User_Name=admin&name=Administrator&Ticket=", cookie.Value);
         Assert.Contains("Admin_Latest_News.aspx", b.Html);
     }
 

@@ -12,7 +12,7 @@ using System.Drawing;
 using System.Data.SqlClient;
 #endregion
 
-public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
+public partial class Admin_Admin_Activities_Category : AdminPageC
 {
     Admin_Create_Programme_Category_C c = new Admin_Create_Programme_Category_C();
     MessageC m = new MessageC();
@@ -21,7 +21,7 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
 
         try
         {
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie != null)
             {
                 if (!IsPostBack)
@@ -48,11 +48,12 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
-    private static string visible1;
+    private string visible1;
     protected void Button1_Click(object sender, EventArgs e)
     {
         try
@@ -83,6 +84,8 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
                             imgUrl = "~/Activities_Images/" + Guid.NewGuid().ToString() + "." + extension;
                             string Imgpath = Server.MapPath(imgUrl);
                             resized.Save(Imgpath, picture.RawFormat);
+                            resized.Dispose();
+                            picture.Dispose();
                         }
                         else
                         {
@@ -112,8 +115,9 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
                 txttitle.Focus();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
@@ -140,8 +144,9 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
             c.DeleteProgramme_Category(x);
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
@@ -202,6 +207,8 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
                             imgUrl = "~/Activities_Images/" + Guid.NewGuid().ToString() + "." + extension;
                             string Imgpath = Server.MapPath(imgUrl);
                             resized.Save(Imgpath, picture.RawFormat);
+                            resized.Dispose();
+                            picture.Dispose();
 
                             string Img_Delpath = Label2.Text;
                             string FDpath = Server.MapPath(Img_Delpath);
@@ -239,8 +246,9 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
                 txttitle.Focus();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
 
@@ -303,6 +311,7 @@ public partial class Admin_Admin_Activities_Category : System.Web.UI.Page
         graphic.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
         graphic.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
         graphic.DrawImage(source, 0, 0, width, height);
+        graphic.Dispose();
         return resized;
     }
 }

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 #endregion
 
-public partial class Admin_Admin_Front_Gallary : System.Web.UI.Page
+public partial class Admin_Admin_Front_Gallary : AdminPageC
 {
     Admin_Front_Gallary_C c = new Admin_Front_Gallary_C();
     MessageC m = new MessageC();
@@ -14,7 +14,7 @@ public partial class Admin_Admin_Front_Gallary : System.Web.UI.Page
     {
         try
         {
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie != null)
             {
                 if (!IsPostBack)
@@ -41,8 +41,9 @@ public partial class Admin_Admin_Front_Gallary : System.Web.UI.Page
             GridView4.DataSource = c.GetFront_Gallary();
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void Button1_Click(object sender, EventArgs e)
@@ -85,8 +86,9 @@ public partial class Admin_Admin_Front_Gallary : System.Web.UI.Page
                 TextBox1.Focus();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
@@ -110,8 +112,9 @@ public partial class Admin_Admin_Front_Gallary : System.Web.UI.Page
             c.DeleteFront_Gallary(GridView4.Rows[e.RowIndex].Cells[2].Text);
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
@@ -160,8 +163,9 @@ public partial class Admin_Admin_Front_Gallary : System.Web.UI.Page
                 TextBox1.Focus();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
 }

@@ -8,7 +8,7 @@ public partial class Admin_Admin_Home : System.Web.UI.Page
     {
         try
         {
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie == null)
             {
                 m.MsgScriptwith("Time Out", "../index.aspx");

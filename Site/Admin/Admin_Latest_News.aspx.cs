@@ -10,18 +10,18 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 #endregion
 
-public partial class Admin_Admin_Latest_News : System.Web.UI.Page
+public partial class Admin_Admin_Latest_News : AdminPageC
 {
 
     Admin_Latest_News_C c = new Admin_Latest_News_C();
     MessageC m = new MessageC();
-    private static string visible1;
+    private string visible1;
 
     protected void Page_Load(object sender, EventArgs e)
     {
         try
         {
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie != null)
             {
                 if (!IsPostBack)
@@ -49,8 +49,9 @@ public partial class Admin_Admin_Latest_News : System.Web.UI.Page
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void Button1_Click(object sender, EventArgs e)
@@ -70,8 +71,9 @@ public partial class Admin_Admin_Latest_News : System.Web.UI.Page
 
             m.MsgScriptwith("News Inserted..!!", "Admin_Latest_News.aspx");
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
@@ -98,8 +100,9 @@ public partial class Admin_Admin_Latest_News : System.Web.UI.Page
             c.DeleteNews(x);
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
@@ -154,8 +157,9 @@ public partial class Admin_Admin_Latest_News : System.Web.UI.Page
 
 
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
 }

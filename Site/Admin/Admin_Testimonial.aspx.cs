@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 #endregion
 
 
-public partial class Admin_Admin_Testimonial : System.Web.UI.Page
+public partial class Admin_Admin_Testimonial : AdminPageC
 {
 
     Admin_Testimonial_C c = new Admin_Testimonial_C();
@@ -23,7 +23,7 @@ public partial class Admin_Admin_Testimonial : System.Web.UI.Page
         try
         {
 
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie != null)
             {
                 if (!IsPostBack)
@@ -51,8 +51,9 @@ public partial class Admin_Admin_Testimonial : System.Web.UI.Page
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
@@ -132,13 +133,14 @@ public partial class Admin_Admin_Testimonial : System.Web.UI.Page
 
 
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
 
 
     }
-    private static string visible1;
+    private string visible1;
     protected void Button1_Click(object sender, EventArgs e)
     {
         try
@@ -187,8 +189,9 @@ public partial class Admin_Admin_Testimonial : System.Web.UI.Page
 
 
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
 
     }
@@ -217,8 +220,9 @@ public partial class Admin_Admin_Testimonial : System.Web.UI.Page
             c.DeleteTestimonial(x);
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
 }

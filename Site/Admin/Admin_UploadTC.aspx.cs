@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 #endregion
 
-public partial class Admin_Admin_UploadTC : System.Web.UI.Page
+public partial class Admin_Admin_UploadTC : AdminPageC
 {
     Admin_UploadTC_C c = new Admin_UploadTC_C();
     MessageC m = new MessageC();
@@ -14,7 +14,7 @@ public partial class Admin_Admin_UploadTC : System.Web.UI.Page
     {
         try
         {
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie != null)
             {
                 if (!IsPostBack)
@@ -39,8 +39,9 @@ public partial class Admin_Admin_UploadTC : System.Web.UI.Page
             GridView4.DataSource = c.GetUpload_TC();
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void Button1_Click(object sender, EventArgs e)
@@ -91,8 +92,9 @@ public partial class Admin_Admin_UploadTC : System.Web.UI.Page
                 TextBox1.Focus();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
@@ -116,8 +118,9 @@ public partial class Admin_Admin_UploadTC : System.Web.UI.Page
             c.DeleteUpload_TC(GridView4.Rows[e.RowIndex].Cells[2].Text);
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
@@ -183,8 +186,9 @@ public partial class Admin_Admin_UploadTC : System.Web.UI.Page
                 TextBox1.Focus();
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
 }

@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 #endregion
 
 
-public partial class Admin_Admin_Video_Gallary : System.Web.UI.Page
+public partial class Admin_Admin_Video_Gallary : AdminPageC
 {
     Admin_Video_Gallary_C c = new Admin_Video_Gallary_C();
     MessageC m = new MessageC();
@@ -25,7 +25,7 @@ public partial class Admin_Admin_Video_Gallary : System.Web.UI.Page
 
 
 
-            HttpCookie aCookie = Request.Cookies["AdminInfo"];
+            HttpCookie aCookie = LoginC.AdminCookie(Request);
             if (aCookie != null)
             {
                 if (!IsPostBack)
@@ -51,8 +51,9 @@ public partial class Admin_Admin_Video_Gallary : System.Web.UI.Page
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void Button1_Click(object sender, EventArgs e)
@@ -71,11 +72,12 @@ public partial class Admin_Admin_Video_Gallary : System.Web.UI.Page
 
             m.MsgScriptwith("Gallary Inserted..!!", "Admin_Video_Gallary.aspx");
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
-    private static string visible1;
+    private string visible1;
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
     {
         try
@@ -101,8 +103,9 @@ public partial class Admin_Admin_Video_Gallary : System.Web.UI.Page
             c.DeleteFront_Gallary(x);
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_SelectedIndexChanging(object sender, GridViewSelectEventArgs e)
@@ -154,8 +157,9 @@ public partial class Admin_Admin_Video_Gallary : System.Web.UI.Page
 
 
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     

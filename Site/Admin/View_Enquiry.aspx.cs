@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 
 
-public partial class Admin_Admin_View_Enquiry : System.Web.UI.Page
+public partial class Admin_Admin_View_Enquiry : AdminPageC
 {
     Admin_Create_Programme_Category_C c = new Admin_Create_Programme_Category_C();
     MessageC m = new MessageC();
@@ -19,7 +19,7 @@ public partial class Admin_Admin_View_Enquiry : System.Web.UI.Page
     {
         try
         {
-            HttpCookie UserInfo = Request.Cookies["AdminInfo"];
+            HttpCookie UserInfo = LoginC.AdminCookie(Request);
             if (UserInfo != null)
             {
                 if (!IsPostBack)
@@ -48,8 +48,9 @@ public partial class Admin_Admin_View_Enquiry : System.Web.UI.Page
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void GridView4_RowCreated(object sender, GridViewRowEventArgs e)
@@ -76,8 +77,9 @@ public partial class Admin_Admin_View_Enquiry : System.Web.UI.Page
             m.Msg("Message Detele Succesfully...!");
             getdata();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
     protected void Button2_Click(object sender, EventArgs e)
@@ -98,8 +100,9 @@ public partial class Admin_Admin_View_Enquiry : System.Web.UI.Page
 
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
     }
 }

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 
 
-public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
+public partial class Admin_Admin_View_OnlineRegistration : AdminPageC
 {
     Admission_Registration_C r = new Admission_Registration_C();
     MessageC m = new MessageC();
@@ -18,7 +18,7 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
     {
         try
         {
-            HttpCookie UserInfo = Request.Cookies["AdminInfo"];
+            HttpCookie UserInfo = LoginC.AdminCookie(Request);
             if (UserInfo != null)
             {
                 if (!IsPostBack)
@@ -47,8 +47,9 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
        
     }
@@ -77,8 +78,9 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
             getdata();
 
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
        
     }
@@ -102,8 +104,9 @@ public partial class Admin_Admin_View_OnlineRegistration : System.Web.UI.Page
 
             }
         }
-        catch
+        catch (Exception ex)
         {
+            m.MsgBox(ex.Message);
         }
 
        

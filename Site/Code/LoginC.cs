@@ -2,6 +2,7 @@ using System.Linq;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web;
+using System.Web.Security;
 using System.Data.SqlClient;
 using System.Data.SqlClient;
 using System.Data;
@@ -9,6 +10,26 @@ using System.Data;
 public class LoginC
 {
     SqlConnection con = new SqlConnection(ConnectionC.con());
+
+    /// <summary>
+    /// The request's AdminInfo cookie when login made it: its Ticket, encrypted and signed with the
+    /// site's machine key, opens and has not expired. Otherwise null, as when there is no cookie.
+    /// </summary>
+    public static HttpCookie AdminCookie(HttpRequest Request)
+    {
+        HttpCookie aCookie = Request.Cookies["AdminInfo"];
+        try
+        {
+            if (aCookie != null && !FormsAuthentication.Decrypt(aCookie["Ticket"]).Expired)
+            {
+                return aCookie;
+            }
+        }
+        catch
+        {
+        }
+        return null;
+    }
 
     public string getNameByUser_NameAndUser_Pass(object User_Name, object Password)
     {
