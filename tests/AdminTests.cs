@@ -179,6 +179,7 @@ public class AdminTests
         b.Post("Button2", "TxtFromDate", "01-01-2020", "TxtToDate", "31-01-2020");
         Assert.NotEqual(-1, b.RowOf("Old " + Run));
         Assert.Equal(-1, b.RowOf("New " + Run));
+        Assert.Contains("Conversion failed", b.Post("Button2", "TxtFromDate", "2020-01-01").Alert);
 
         b.PostBack("GridView4", "Delete$" + b.RowOf("Old " + Run));
         Assert.Equal("Message Detele Succesfully...!", b.Alert);
@@ -196,6 +197,7 @@ public class AdminTests
         Browser b = Browser.Admin().Open("Admin/View_OnlineRegistration.aspx");
         Assert.Contains(Confirm, b.Cells(b.RowOf("Ira Sen" + Run))[0]);
         Assert.NotEqual(-1, b.Post("Button2", "TxtFromDate", today, "TxtToDate", today).RowOf("Ira Sen" + Run));
+        Assert.Contains("Conversion failed", b.Post("Button2", "TxtFromDate", "2020-01-01").Alert);
 
         // Newest first by date, not by the dd-MM-yyyy text.
         Admission_Registration_C r = new Admission_Registration_C();
@@ -219,7 +221,6 @@ public class AdminTests
             Browser b = Browser.Admin().Open("Admin/" + page).Post("Button2", "TxtFromDate", "01-01-1990", "TxtToDate", "31-12-1990");
             Assert.Equal("Record Not Found...", b.Alert);
             Assert.DoesNotContain("<td>", b.Html);
-            Assert.Contains("Conversion failed", b.Post("Button2", "TxtFromDate", "1990-01-01").Alert);
         }
     }
 }
