@@ -6,7 +6,7 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>Jobs 12 to 19: the administration pages, logged in through login.aspx.</summary>
+/// <summary>The administration pages, logged in through login.aspx.</summary>
 public class AdminTests
 {
     static readonly string Run = Browser.Run;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Net;
 using Xunit;
 
-/// <summary>Jobs 1 to 11: the public pages, as a visitor reaches them.</summary>
+/// <summary>The public pages, as a visitor reaches them.</summary>
 public class PublicSiteTests
 {
     static readonly string Run = Browser.Run;
