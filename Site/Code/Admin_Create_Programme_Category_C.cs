@@ -4,7 +4,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI;
 using System.Web;
 using System.Data.SqlClient;
-using System.Data.SqlClient;
 using System.Data;
 
 

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web;
 using System.Web.Security;
 using System.Data.SqlClient;
-using System.Data.SqlClient;
 using System.Data;
 
 public class LoginC
