@@ -42,9 +42,9 @@ public class Admin_Create_Products_C
         {
             // The next number is the current maximum plus one: with 41 as the highest Programme_ID
             // this returns 42. Two callers reading before either inserts get the same number.
-            int get = int.Parse(ds.Tables[0].Rows[0].ItemArray[0].ToString());
-            get++;
-            return get;
+            int id = int.Parse(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+            id++;
+            return id;
         }
     }
 
@@ -60,55 +60,35 @@ public class Admin_Create_Products_C
             // Programme_ID and ProgrammeCateID go in as BigInt; the other fields, Price and
             // Create_Date included, are sent as VarChar, so the caller supplies their text form.
             SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
-            {
-                param.Direction = System.Data.ParameterDirection.Input;
-                param.Value = Programme_ID;
-            }
+            param.Direction = System.Data.ParameterDirection.Input;
+            param.Value = Programme_ID;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
             param.Value = Programme_Title;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
             param.Value = Programme_Detail;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
             param.Value = Show;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
             param.Value = Create_Date;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
-            }
+            param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
             param.Value = ProgrammeCateID;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
             param.Value = Price;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
             param.Value = Image;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
             param.Value = ProductType;
             cmd.Parameters.Add(param);
 
-            {
-                cmd.ExecuteNonQuery();
-            }
+            cmd.ExecuteNonQuery();
         }
         finally
         {
@@ -149,10 +129,8 @@ public class Admin_Create_Products_C
         SqlCommand cmd = new SqlCommand(sql, cn);
         cmd.CommandType = System.Data.CommandType.Text;
         SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
-        {
-            param.Direction = System.Data.ParameterDirection.Input;
-            param.Value = Programme_ID;
-        }
+        param.Direction = System.Data.ParameterDirection.Input;
+        param.Value = Programme_ID;
         cmd.Parameters.Add(param);
         SqlDataAdapter adap = new SqlDataAdapter(cmd);
         System.Data.DataSet tbl = new System.Data.DataSet();
@@ -175,50 +153,32 @@ public class Admin_Create_Products_C
             SqlCommand cmd = new SqlCommand(sql, cn);
             cmd.CommandType = System.Data.CommandType.Text;
             SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
-            {
-                param.Direction = System.Data.ParameterDirection.Input;
-                param.Value = Programme_ID;
-            }
+            param.Direction = System.Data.ParameterDirection.Input;
+            param.Value = Programme_ID;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Programme_Title", System.Data.SqlDbType.VarChar);
             param.Value = Programme_Title;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Programme_Detail", System.Data.SqlDbType.VarChar);
             param.Value = Programme_Detail;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Show", System.Data.SqlDbType.VarChar);
             param.Value = Show;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
-            }
+            param = new SqlParameter("@ProgrammeCateID", System.Data.SqlDbType.BigInt);
             param.Value = ProgrammeCateID;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Price", System.Data.SqlDbType.VarChar);
             param.Value = Price;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@Image", System.Data.SqlDbType.VarChar);
             param.Value = Image;
             cmd.Parameters.Add(param);
-            {
-                param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
-            }
+            param = new SqlParameter("@ProductType", System.Data.SqlDbType.VarChar);
             param.Value = ProductType;
             cmd.Parameters.Add(param);
 
-            {
-                cmd.ExecuteNonQuery();
-            }
+            cmd.ExecuteNonQuery();
         }
         finally
         {
@@ -343,10 +303,8 @@ public class Admin_Create_Products_C
         SqlCommand cmd = new SqlCommand(sql, cn);
         cmd.CommandType = System.Data.CommandType.Text;
         SqlParameter param = new SqlParameter("@Programme_ID", System.Data.SqlDbType.BigInt);
-        {
-            param.Direction = System.Data.ParameterDirection.Input;
-            param.Value = Programme_ID;
-        }
+        param.Direction = System.Data.ParameterDirection.Input;
+        param.Value = Programme_ID;
         cmd.Parameters.Add(param);
         SqlDataAdapter adap = new SqlDataAdapter(cmd);
         System.Data.DataSet tbl = new System.Data.DataSet();
