@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Data.SqlClient;
+using System.Data;
 
 
 /// <summary>
@@ -9,7 +11,7 @@ using System.Web;
 /// </summary>
 public class Admin_Video_Gallary_C
 {
-    System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(ConnectionC.con());
+    SqlConnection cn = new SqlConnection(ConnectionC.con());
     /// <summary>
     /// Returns the next ID as max(ID) + 1, or 1 when the table is empty. For example, a highest ID
     /// of 41 gives 42.
@@ -17,25 +19,25 @@ public class Admin_Video_Gallary_C
     public int Front_GallaryID()
     {
         cn.Open();
-        System.String str5 = "select max(ID)from Video_Gallary";
+        string str = "select max(ID)from Video_Gallary";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
         // MAX over no rows still returns one row holding NULL, which is the case this branch
         // detects.
-        if (ds5.Tables[0].Rows[0].ItemArray[0].ToString() == "")
+        if (ds.Tables[0].Rows[0].ItemArray[0].ToString() == "")
         {
             return 1;
         }
         else
         {
             // int.Parse throws if the highest ID is outside the int range.
-            int d5 = int.Parse(ds5.Tables[0].Rows[0].ItemArray[0].ToString());
-            d5++;
-            return d5;
+            int id = int.Parse(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+            id++;
+            return id;
         }
     }
     /// <summary>
@@ -49,13 +51,13 @@ public class Admin_Video_Gallary_C
         // the connection open.
         cn.Close();
         cn.Open();
-        System.String str5 = "select * from Video_Gallary where Caption=@Caption";
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        da5.SelectCommand.Parameters.AddWithValue("@Caption", Convert.ToString(Caption));
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        string str = "select * from Video_Gallary where Caption=@Caption";
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        da.SelectCommand.Parameters.AddWithValue("@Caption", Convert.ToString(Caption));
+        DataSet ds = new DataSet();
+        da.Fill(ds);
         cn.Close();
-        if (ds5.Tables[0].Rows.Count > 0)
+        if (ds.Tables[0].Rows.Count > 0)
         {
             return false;
         }
@@ -73,44 +75,44 @@ public class Admin_Video_Gallary_C
         cn.Close();
         cn.Open();
 
-        System.String str5 = @"insert into Video_Gallary(ID,Caption,URL,Show) values(@ID,@Caption,@URL,@Show)";
+        string str = @"insert into Video_Gallary(ID,Caption,URL,Show) values(@ID,@Caption,@URL,@Show)";
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.CommandType = System.Data.CommandType.Text;
+        SqlCommand cmd = new SqlCommand(str, cn);
+        cmd.CommandType = CommandType.Text;
 
-        System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
+        SqlParameter param = new SqlParameter("@ID", SqlDbType.BigInt);
 
-        par5.Direction = System.Data.ParameterDirection.Input;
-        par5.Value = ID;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Caption", System.Data.SqlDbType.VarChar);
-        par5.Value = Caption;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@URL", System.Data.SqlDbType.VarChar);
-        par5.Value = URL;
-        cmd5.Parameters.Add(par5);
-        par5 = new System.Data.SqlClient.SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-        par5.Value = Show;
-        cmd5.Parameters.Add(par5);
+        param.Direction = ParameterDirection.Input;
+        param.Value = ID;
+        cmd.Parameters.Add(param);
+        param = new SqlParameter("@Caption", SqlDbType.VarChar);
+        param.Value = Caption;
+        cmd.Parameters.Add(param);
+        param = new SqlParameter("@URL", SqlDbType.VarChar);
+        param.Value = URL;
+        cmd.Parameters.Add(param);
+        param = new SqlParameter("@Show", SqlDbType.VarChar);
+        param.Value = Show;
+        cmd.Parameters.Add(param);
 
-        cmd5.ExecuteNonQuery();
+        cmd.ExecuteNonQuery();
 
         cn.Close();
 
     }
 
-    public System.Data.DataSet GetFront_Gallary()
+    public DataSet GetFront_Gallary()
     {
         cn.Open();
-        System.String str5 = "SELECT ID,Caption,URL,Show from Video_Gallary order by ID";
+        string str = "SELECT ID,Caption,URL,Show from Video_Gallary order by ID";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
 
-        return ds5;
+        return ds;
     }
 
 
@@ -118,36 +120,36 @@ public class Admin_Video_Gallary_C
     /// The ID is sent as text and SQL Server converts it for the comparison. Text that does not
     /// convert to ID's type makes the query fail.
     /// </summary>
-    public System.Data.DataSet GetFront_Gallary_by_ID(Object ID)
+    public DataSet GetFront_Gallary_by_ID(Object ID)
     {
         cn.Open();
-        System.String str5 = "SELECT ID,Caption,URL,Show from Video_Gallary where ID=@ID";
+        string str = "SELECT ID,Caption,URL,Show from Video_Gallary where ID=@ID";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        da5.SelectCommand.Parameters.AddWithValue("@ID", Convert.ToString(ID));
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        da.SelectCommand.Parameters.AddWithValue("@ID", Convert.ToString(ID));
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
 
-        return ds5;
+        return ds;
     }
     /// <summary>
     /// Lists only rows whose Show text equals 'yes' under the column's collation. Show is free text
     /// written by insert and update.
     /// </summary>
-    public System.Data.DataSet GetFront_Gallaryfront()
+    public DataSet GetFront_Gallaryfront()
     {
         cn.Open();
-        System.String str5 = "SELECT ID,Caption,URL,Show from Video_Gallary where Show='yes'";
+        string str = "SELECT ID,Caption,URL,Show from Video_Gallary where Show='yes'";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
 
-        return ds5;
+        return ds;
     }
     /// <summary>
     /// An ID that matches no row deletes nothing and raises no error.
@@ -156,12 +158,12 @@ public class Admin_Video_Gallary_C
     {
         cn.Close();
         cn.Open();
-        System.String str5 = "Delete from Video_Gallary where ID=@ID";
+        string str = "Delete from Video_Gallary where ID=@ID";
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.Parameters.AddWithValue("@ID", Convert.ToString(ID));
+        SqlCommand cmd = new SqlCommand(str, cn);
+        cmd.Parameters.AddWithValue("@ID", Convert.ToString(ID));
 
-        cmd5.ExecuteNonQuery();
+        cmd.ExecuteNonQuery();
 
         cn.Close();
     }
@@ -177,26 +179,26 @@ public class Admin_Video_Gallary_C
         cn.Open();
         try
         {
-            System.String str5 = @"Update Video_Gallary set Caption=@Caption,URL=@URL,Show=@Show where ID=@ID";
+            string str = @"Update Video_Gallary set Caption=@Caption,URL=@URL,Show=@Show where ID=@ID";
 
-            System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-            cmd5.CommandType = System.Data.CommandType.Text;
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
 
-            System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
+            SqlParameter param = new SqlParameter("@ID", SqlDbType.BigInt);
 
-            par5.Direction = System.Data.ParameterDirection.Input;
-            par5.Value = ID;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Caption", System.Data.SqlDbType.VarChar);
-            par5.Value = Caption;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@URL", System.Data.SqlDbType.VarChar);
-            par5.Value = URL;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Show", System.Data.SqlDbType.VarChar);
-            par5.Value = Show;
-            cmd5.Parameters.Add(par5);
-            cmd5.ExecuteNonQuery();
+            param.Direction = ParameterDirection.Input;
+            param.Value = ID;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Caption", SqlDbType.VarChar);
+            param.Value = Caption;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@URL", SqlDbType.VarChar);
+            param.Value = URL;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Show", SqlDbType.VarChar);
+            param.Value = Show;
+            cmd.Parameters.Add(param);
+            cmd.ExecuteNonQuery();
         }
         finally
         {

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Data.SqlClient;
+using System.Data;
 
 /// <summary>
 /// Reads and writes admission registrations. It shares one connection per instance like the other
@@ -8,7 +10,7 @@ using System.Web;
 /// </summary>
 public class Admission_Registration_C
 {
-    System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(ConnectionC.con());
+    SqlConnection cn = new SqlConnection(ConnectionC.con());
 
     /// <summary>
     /// Returns 1 on an empty table, otherwise the highest ID plus one. For example, 120 gives 121.
@@ -17,22 +19,22 @@ public class Admission_Registration_C
     public int Max_ID()
     {
         cn.Open();
-        System.String str5 = "select max(ID)from Admission_Registration";
+        string str = "select max(ID)from Admission_Registration";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
-        if (ds5.Tables[0].Rows[0].ItemArray[0].ToString() == "")
+        if (ds.Tables[0].Rows[0].ItemArray[0].ToString() == "")
         {
             return 1;
         }
         else
         {
-            int d5 = int.Parse(ds5.Tables[0].Rows[0].ItemArray[0].ToString());
-            d5++;
-            return d5;
+            int id = int.Parse(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+            id++;
+            return id;
         }
     }
 
@@ -48,167 +50,167 @@ public class Admission_Registration_C
             // The column list and the VALUES list are paired by position, while the parameters below
             // are bound by name. Adding a field means adding it at the same position in both lists and
             // adding one parameter with that name.
-            System.String str5 = @"insert into Admission_Registration(ID,FirstName,Surname,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board) values(@ID,@FirstName,@Surname,@DOB,@Gender,@Category,@Religion,@AadharNo,@SamagraID,@FName,@FQualification,@FOccupation,@FWorkingAddress,@FCompanyName,@FDesignation,@FAnnualIncome,@FMobileNo,@FEmail_ID,@FAadharNo,@FSamagraID,@MName,@MQualification,@MOccupation,@MWorkingAddress,@MCompanyName,@MDesignation,@MAnnualIncome,@MMobileNo,@MEmail_ID,@MAadharNo,@MSamagraID,@GName,@GQualification,@GOccupation,@GWorkingAddress,@GCompanyName,@GAnnualIncome,@GMobileNo,@GEmail_ID,@OName,@OClass,@PreviousSchoolName,@ReasonForChoose,@BusFacility,@Create_Date,@Class,@Board)";
+            string str = @"insert into Admission_Registration(ID,FirstName,Surname,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board) values(@ID,@FirstName,@Surname,@DOB,@Gender,@Category,@Religion,@AadharNo,@SamagraID,@FName,@FQualification,@FOccupation,@FWorkingAddress,@FCompanyName,@FDesignation,@FAnnualIncome,@FMobileNo,@FEmail_ID,@FAadharNo,@FSamagraID,@MName,@MQualification,@MOccupation,@MWorkingAddress,@MCompanyName,@MDesignation,@MAnnualIncome,@MMobileNo,@MEmail_ID,@MAadharNo,@MSamagraID,@GName,@GQualification,@GOccupation,@GWorkingAddress,@GCompanyName,@GAnnualIncome,@GMobileNo,@GEmail_ID,@OName,@OClass,@PreviousSchoolName,@ReasonForChoose,@BusFacility,@Create_Date,@Class,@Board)";
 
-            System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-            cmd5.CommandType = System.Data.CommandType.Text;
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
 
             // Only ID is sent as BigInt. Every other value goes as VarChar, DOB and Create_Date
             // included, so those dates are stored as whatever text the caller passes.
-            System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
+            SqlParameter param = new SqlParameter("@ID", SqlDbType.BigInt);
 
-            par5.Direction = System.Data.ParameterDirection.Input;
-            par5.Value = ID;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FirstName", System.Data.SqlDbType.VarChar);
-            par5.Value = FirstName;
-            cmd5.Parameters.Add(par5);
+            param.Direction = ParameterDirection.Input;
+            param.Value = ID;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FirstName", SqlDbType.VarChar);
+            param.Value = FirstName;
+            cmd.Parameters.Add(param);
 
-            par5 = new System.Data.SqlClient.SqlParameter("@Surname", System.Data.SqlDbType.VarChar);
-            par5.Value = Surname;
-            cmd5.Parameters.Add(par5);
+            param = new SqlParameter("@Surname", SqlDbType.VarChar);
+            param.Value = Surname;
+            cmd.Parameters.Add(param);
 
             // DOB is stored as text, and nothing here checks its format.
-            par5 = new System.Data.SqlClient.SqlParameter("@DOB", System.Data.SqlDbType.VarChar);
-            par5.Value = DOB;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Gender", System.Data.SqlDbType.VarChar);
-            par5.Value = Gender;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Category", System.Data.SqlDbType.VarChar);
-            par5.Value = Category;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Religion", System.Data.SqlDbType.VarChar);
-            par5.Value = Religion;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@AadharNo", System.Data.SqlDbType.VarChar);
-            par5.Value = AadharNo;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@SamagraID", System.Data.SqlDbType.VarChar);
-            par5.Value = SamagraID;
-            cmd5.Parameters.Add(par5);
+            param = new SqlParameter("@DOB", SqlDbType.VarChar);
+            param.Value = DOB;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Gender", SqlDbType.VarChar);
+            param.Value = Gender;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Category", SqlDbType.VarChar);
+            param.Value = Category;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Religion", SqlDbType.VarChar);
+            param.Value = Religion;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@AadharNo", SqlDbType.VarChar);
+            param.Value = AadharNo;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@SamagraID", SqlDbType.VarChar);
+            param.Value = SamagraID;
+            cmd.Parameters.Add(param);
             // The F and M groups have the same eleven fields, each ending with AadharNo and SamagraID.
-            par5 = new System.Data.SqlClient.SqlParameter("@FName", System.Data.SqlDbType.VarChar);
-            par5.Value = FName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FQualification", System.Data.SqlDbType.VarChar);
-            par5.Value = FQualification;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FOccupation", System.Data.SqlDbType.VarChar);
-            par5.Value = FOccupation;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FWorkingAddress", System.Data.SqlDbType.VarChar);
-            par5.Value = FWorkingAddress;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FCompanyName", System.Data.SqlDbType.VarChar);
-            par5.Value = FCompanyName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FDesignation", System.Data.SqlDbType.VarChar);
-            par5.Value = FDesignation;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FAnnualIncome", System.Data.SqlDbType.VarChar);
-            par5.Value = FAnnualIncome;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FMobileNo", System.Data.SqlDbType.VarChar);
-            par5.Value = FMobileNo;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FEmail_ID", System.Data.SqlDbType.VarChar);
-            par5.Value = FEmail_ID;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FAadharNo", System.Data.SqlDbType.VarChar);
-            par5.Value = FAadharNo;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@FSamagraID", System.Data.SqlDbType.VarChar);
-            par5.Value = FSamagraID;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MName", System.Data.SqlDbType.VarChar);
-            par5.Value = MName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MQualification", System.Data.SqlDbType.VarChar);
-            par5.Value = MQualification;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MOccupation", System.Data.SqlDbType.VarChar);
-            par5.Value = MOccupation;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MWorkingAddress", System.Data.SqlDbType.VarChar);
-            par5.Value = MWorkingAddress;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MCompanyName", System.Data.SqlDbType.VarChar);
-            par5.Value = MCompanyName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MDesignation", System.Data.SqlDbType.VarChar);
-            par5.Value = MDesignation;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MAnnualIncome", System.Data.SqlDbType.VarChar);
-            par5.Value = MAnnualIncome;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MMobileNo", System.Data.SqlDbType.VarChar);
-            par5.Value = MMobileNo;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MEmail_ID", System.Data.SqlDbType.VarChar);
-            par5.Value = MEmail_ID;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MAadharNo", System.Data.SqlDbType.VarChar);
-            par5.Value = MAadharNo;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@MSamagraID", System.Data.SqlDbType.VarChar);
-            par5.Value = MSamagraID;
-            cmd5.Parameters.Add(par5);
+            param = new SqlParameter("@FName", SqlDbType.VarChar);
+            param.Value = FName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FQualification", SqlDbType.VarChar);
+            param.Value = FQualification;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FOccupation", SqlDbType.VarChar);
+            param.Value = FOccupation;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FWorkingAddress", SqlDbType.VarChar);
+            param.Value = FWorkingAddress;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FCompanyName", SqlDbType.VarChar);
+            param.Value = FCompanyName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FDesignation", SqlDbType.VarChar);
+            param.Value = FDesignation;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FAnnualIncome", SqlDbType.VarChar);
+            param.Value = FAnnualIncome;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FMobileNo", SqlDbType.VarChar);
+            param.Value = FMobileNo;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FEmail_ID", SqlDbType.VarChar);
+            param.Value = FEmail_ID;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FAadharNo", SqlDbType.VarChar);
+            param.Value = FAadharNo;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@FSamagraID", SqlDbType.VarChar);
+            param.Value = FSamagraID;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MName", SqlDbType.VarChar);
+            param.Value = MName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MQualification", SqlDbType.VarChar);
+            param.Value = MQualification;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MOccupation", SqlDbType.VarChar);
+            param.Value = MOccupation;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MWorkingAddress", SqlDbType.VarChar);
+            param.Value = MWorkingAddress;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MCompanyName", SqlDbType.VarChar);
+            param.Value = MCompanyName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MDesignation", SqlDbType.VarChar);
+            param.Value = MDesignation;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MAnnualIncome", SqlDbType.VarChar);
+            param.Value = MAnnualIncome;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MMobileNo", SqlDbType.VarChar);
+            param.Value = MMobileNo;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MEmail_ID", SqlDbType.VarChar);
+            param.Value = MEmail_ID;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MAadharNo", SqlDbType.VarChar);
+            param.Value = MAadharNo;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@MSamagraID", SqlDbType.VarChar);
+            param.Value = MSamagraID;
+            cmd.Parameters.Add(param);
             // The G group has eight fields and stops after GEmail_ID. It has no Designation, AadharNo
             // or SamagraID, which matches the column list.
-            par5 = new System.Data.SqlClient.SqlParameter("@GName", System.Data.SqlDbType.VarChar);
-            par5.Value = GName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GQualification", System.Data.SqlDbType.VarChar);
-            par5.Value = GQualification;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GOccupation", System.Data.SqlDbType.VarChar);
-            par5.Value = GOccupation;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GWorkingAddress", System.Data.SqlDbType.VarChar);
-            par5.Value = GWorkingAddress;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GCompanyName", System.Data.SqlDbType.VarChar);
-            par5.Value = GCompanyName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GAnnualIncome", System.Data.SqlDbType.VarChar);
-            par5.Value = GAnnualIncome;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GMobileNo", System.Data.SqlDbType.VarChar);
-            par5.Value = GMobileNo;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@GEmail_ID", System.Data.SqlDbType.VarChar);
-            par5.Value = GEmail_ID;
-            cmd5.Parameters.Add(par5);
+            param = new SqlParameter("@GName", SqlDbType.VarChar);
+            param.Value = GName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GQualification", SqlDbType.VarChar);
+            param.Value = GQualification;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GOccupation", SqlDbType.VarChar);
+            param.Value = GOccupation;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GWorkingAddress", SqlDbType.VarChar);
+            param.Value = GWorkingAddress;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GCompanyName", SqlDbType.VarChar);
+            param.Value = GCompanyName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GAnnualIncome", SqlDbType.VarChar);
+            param.Value = GAnnualIncome;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GMobileNo", SqlDbType.VarChar);
+            param.Value = GMobileNo;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@GEmail_ID", SqlDbType.VarChar);
+            param.Value = GEmail_ID;
+            cmd.Parameters.Add(param);
             // OName and OClass come right after the G group in both lists. Keep that position if
             // columns are added around them.
-            par5 = new System.Data.SqlClient.SqlParameter("@OName", System.Data.SqlDbType.VarChar);
-            par5.Value = OName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@OClass", System.Data.SqlDbType.VarChar);
-            par5.Value = OClass;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@PreviousSchoolName", System.Data.SqlDbType.VarChar);
-            par5.Value = PreviousSchoolName;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@ReasonForChoose", System.Data.SqlDbType.VarChar);
-            par5.Value = ReasonForChoose;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@BusFacility", System.Data.SqlDbType.VarChar);
-            par5.Value = BusFacility;
-            cmd5.Parameters.Add(par5);
+            param = new SqlParameter("@OName", SqlDbType.VarChar);
+            param.Value = OName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@OClass", SqlDbType.VarChar);
+            param.Value = OClass;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@PreviousSchoolName", SqlDbType.VarChar);
+            param.Value = PreviousSchoolName;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@ReasonForChoose", SqlDbType.VarChar);
+            param.Value = ReasonForChoose;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@BusFacility", SqlDbType.VarChar);
+            param.Value = BusFacility;
+            cmd.Parameters.Add(param);
             // Create_Date must be dd-mm-yyyy text (SQL Server style 105) for ViewDateItem to filter on
             // it. Any other format makes that query fail.
-            par5 = new System.Data.SqlClient.SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
-            par5.Value = Create_Date;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Class", System.Data.SqlDbType.VarChar);
-            par5.Value = Class;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Board", System.Data.SqlDbType.VarChar);
-            par5.Value = Board;
-            cmd5.Parameters.Add(par5);
-            cmd5.ExecuteNonQuery();
+            param = new SqlParameter("@Create_Date", SqlDbType.VarChar);
+            param.Value = Create_Date;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Class", SqlDbType.VarChar);
+            param.Value = Class;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Board", SqlDbType.VarChar);
+            param.Value = Board;
+            cmd.Parameters.Add(param);
+            cmd.ExecuteNonQuery();
         }
         finally
         {
@@ -220,65 +222,64 @@ public class Admission_Registration_C
     /// Returns FirstName and Surname as separate columns, whereas both list queries return them
     /// joined as Name. Callers that bind by column name depend on that difference.
     /// </summary>
-    public System.Data.DataSet GetAdmission_Reg(Object ID)
+    public DataSet GetAdmission_Reg(Object ID)
     {
         cn.Open();
-        System.String str5 = "SELECT ID,FirstName,Surname,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration where ID=@ID";
+        string str = "SELECT ID,FirstName,Surname,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration where ID=@ID";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
         // The ID is sent as text and converted by SQL Server. Text that does not convert to ID's
         // type makes the query fail.
-        da5.SelectCommand.Parameters.AddWithValue("@ID", Convert.ToString(ID));
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        da.SelectCommand.Parameters.AddWithValue("@ID", Convert.ToString(ID));
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
 
-        return ds5;
+        return ds;
     }
 
 
     /// <summary>
     /// Newest ID first. Returns every column, but FirstName and Surname appear only through Name.
     /// </summary>
-    public System.Data.DataSet GetAllAdmission_Reg()
+    public DataSet GetAllAdmission_Reg()
     {
         cn.Open();
         // Under SQL Server's default CONCAT_NULL_YIELDS_NULL setting, a NULL FirstName or Surname
         // makes Name NULL. An empty part instead leaves a leading or trailing space.
-        System.String str5 = "SELECT ID,(FirstName+' '+Surname) AS Name,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration Order by ID desc";
+        string str = "SELECT ID,(FirstName+' '+Surname) AS Name,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration Order by ID desc";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
 
-        return ds5;
+        return ds;
     }
     /// <summary>
     /// Filters the same way as the enquiry version. Create_Date and both bounds are read with style
     /// 105, BETWEEN includes both ends, and one unparseable Create_Date fails the whole query.
     /// </summary>
-    public System.Data.DataSet ViewDateItem(Object fromdate, Object todate)
+    public DataSet ViewDateItem(Object fromdate, Object todate)
     {
         cn.Open();
         try
         {
-            System.String str5;
             // The column list matches GetAllAdmission_Reg, so callers get the same shape from either
             // method.
-            str5 = "SELECT ID,(FirstName+' '+Surname) AS Name,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration where "
+            string str = "SELECT ID,(FirstName+' '+Surname) AS Name,DOB,Gender,Category,Religion,AadharNo,SamagraID,FName,FQualification,FOccupation,FWorkingAddress,FCompanyName,FDesignation,FAnnualIncome,FMobileNo,FEmail_ID,FAadharNo,FSamagraID,MName,MQualification,MOccupation,MWorkingAddress,MCompanyName,MDesignation,MAnnualIncome,MMobileNo,MEmail_ID,MAadharNo,MSamagraID,GName,GQualification,GOccupation,GWorkingAddress,GCompanyName,GAnnualIncome,GMobileNo,GEmail_ID,OName,OClass,PreviousSchoolName,ReasonForChoose,BusFacility,Create_Date,Class,Board from Admission_Registration where "
                 + " convert(datetime,Create_Date,105) between convert(datetime,@fromdate,105)"
                 + " and convert(datetime,@todate,105) order by convert(datetime,Create_Date,105) desc";
 
-            System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-            da5.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
-            da5.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
-            System.Data.DataSet ds5 = new System.Data.DataSet();
-            da5.Fill(ds5);
+            SqlDataAdapter da = new SqlDataAdapter(str, cn);
+            da.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
+            da.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
+            DataSet ds = new DataSet();
+            da.Fill(ds);
 
-            return ds5;
+            return ds;
         }
         finally
         {
@@ -292,12 +293,12 @@ public class Admission_Registration_C
     {
         cn.Close();
         cn.Open();
-        System.String str5 = "Delete from Admission_Registration where ID=@ID";
+        string str = "Delete from Admission_Registration where ID=@ID";
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.Parameters.AddWithValue("@ID", Convert.ToString(ID));
+        SqlCommand cmd = new SqlCommand(str, cn);
+        cmd.Parameters.AddWithValue("@ID", Convert.ToString(ID));
 
-        cmd5.ExecuteNonQuery();
+        cmd.ExecuteNonQuery();
 
         cn.Close();
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Web;
+using System.Data.SqlClient;
+using System.Data;
 
 /// <summary>
 /// Like the gallery class, one connection is shared by all methods, so calls on one instance must
@@ -8,7 +10,7 @@ using System.Web;
 /// </summary>
 public class Enquiry_C
 {
-    System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(ConnectionC.con());
+    SqlConnection cn = new SqlConnection(ConnectionC.con());
 
     /// <summary>
     /// Returns 1 on an empty table, otherwise the highest ID plus one. For example, 7 gives 8.
@@ -17,22 +19,22 @@ public class Enquiry_C
     public int Max_ID()
     {
         cn.Open();
-        System.String str5 = "select max(ID)from User_Enquiry";
+        string str = "select max(ID)from User_Enquiry";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
-        if (ds5.Tables[0].Rows[0].ItemArray[0].ToString() == "")
+        if (ds.Tables[0].Rows[0].ItemArray[0].ToString() == "")
         {
             return 1;
         }
         else
         {
-            int d5 = int.Parse(ds5.Tables[0].Rows[0].ItemArray[0].ToString());
-            d5++;
-            return d5;
+            int id = int.Parse(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+            id++;
+            return id;
         }
     }
 
@@ -45,33 +47,33 @@ public class Enquiry_C
         cn.Open();
         try
         {
-            System.String str5 = @"insert into User_Enquiry(ID,Name,Mobile_No,Email_Id,Create_Date,Message) values(@ID,@Name,@Mobile_No,@Email_Id,@Create_Date,@Message)";
+            string str = @"insert into User_Enquiry(ID,Name,Mobile_No,Email_Id,Create_Date,Message) values(@ID,@Name,@Mobile_No,@Email_Id,@Create_Date,@Message)";
 
-            System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-            cmd5.CommandType = System.Data.CommandType.Text;
+            SqlCommand cmd = new SqlCommand(str, cn);
+            cmd.CommandType = CommandType.Text;
 
-            System.Data.SqlClient.SqlParameter par5 = new System.Data.SqlClient.SqlParameter("@ID", System.Data.SqlDbType.BigInt);
+            SqlParameter param = new SqlParameter("@ID", SqlDbType.BigInt);
 
-            par5.Direction = System.Data.ParameterDirection.Input;
-            par5.Value = ID;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Name", System.Data.SqlDbType.VarChar);
-            par5.Value = Name;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Mobile_No", System.Data.SqlDbType.VarChar);
-            par5.Value = Mobile_No;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Email_Id", System.Data.SqlDbType.VarChar);
-            par5.Value = Email_Id;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Create_Date", System.Data.SqlDbType.VarChar);
-            par5.Value = Create_Date;
-            cmd5.Parameters.Add(par5);
-            par5 = new System.Data.SqlClient.SqlParameter("@Message", System.Data.SqlDbType.VarChar);
-            par5.Value = Message;
-            cmd5.Parameters.Add(par5);
+            param.Direction = ParameterDirection.Input;
+            param.Value = ID;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Name", SqlDbType.VarChar);
+            param.Value = Name;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Mobile_No", SqlDbType.VarChar);
+            param.Value = Mobile_No;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Email_Id", SqlDbType.VarChar);
+            param.Value = Email_Id;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Create_Date", SqlDbType.VarChar);
+            param.Value = Create_Date;
+            cmd.Parameters.Add(param);
+            param = new SqlParameter("@Message", SqlDbType.VarChar);
+            param.Value = Message;
+            cmd.Parameters.Add(param);
 
-            cmd5.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
         }
         finally
         {
@@ -79,19 +81,19 @@ public class Enquiry_C
         }
     }
 
-    public System.Data.DataSet GetAllUser_Enquiry()
+    public DataSet GetAllUser_Enquiry()
     {
         cn.Open();
         // Newest ID first.
-        System.String str5 = "SELECT ID,Name,Mobile_No,Email_Id,Create_Date,Message from User_Enquiry order by ID desc";
+        string str = "SELECT ID,Name,Mobile_No,Email_Id,Create_Date,Message from User_Enquiry order by ID desc";
 
-        System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-        System.Data.DataSet ds5 = new System.Data.DataSet();
-        da5.Fill(ds5);
+        SqlDataAdapter da = new SqlDataAdapter(str, cn);
+        DataSet ds = new DataSet();
+        da.Fill(ds);
 
         cn.Close();
 
-        return ds5;
+        return ds;
     }
 
 
@@ -102,12 +104,12 @@ public class Enquiry_C
     {
         cn.Close();
         cn.Open();
-        System.String str5 = "Delete from User_Enquiry where ID=@ID";
+        string str = "Delete from User_Enquiry where ID=@ID";
 
-        System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(str5, cn);
-        cmd5.Parameters.AddWithValue("@ID", Convert.ToString(ID));
+        SqlCommand cmd = new SqlCommand(str, cn);
+        cmd.Parameters.AddWithValue("@ID", Convert.ToString(ID));
 
-        cmd5.ExecuteNonQuery();
+        cmd.ExecuteNonQuery();
 
         cn.Close();
     }
@@ -119,23 +121,22 @@ public class Enquiry_C
     /// includes both ends. A value that does not parse in that style makes the whole query fail
     /// with a conversion error.
     /// </summary>
-    public System.Data.DataSet ViewDateItem(Object fromdate, Object todate)
+    public DataSet ViewDateItem(Object fromdate, Object todate)
     {
         cn.Open();
         try
         {
-            System.String str5;
-            str5 = "Select ID,Name,Mobile_No,Email_Id,Create_Date,Message from User_Enquiry where "
+            string str = "Select ID,Name,Mobile_No,Email_Id,Create_Date,Message from User_Enquiry where "
                 + " convert(datetime,Create_Date,105) between convert(datetime,@fromdate,105)"
                 + " and convert(datetime,@todate,105) order by convert(datetime,Create_Date,105) desc";
 
-            System.Data.SqlClient.SqlDataAdapter da5 = new System.Data.SqlClient.SqlDataAdapter(str5, cn);
-            da5.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
-            da5.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
-            System.Data.DataSet ds5 = new System.Data.DataSet();
-            da5.Fill(ds5);
+            SqlDataAdapter da = new SqlDataAdapter(str, cn);
+            da.SelectCommand.Parameters.AddWithValue("@fromdate", Convert.ToString(fromdate));
+            da.SelectCommand.Parameters.AddWithValue("@todate", Convert.ToString(todate));
+            DataSet ds = new DataSet();
+            da.Fill(ds);
 
-            return ds5;
+            return ds;
         }
         finally
         {
