@@ -16,7 +16,7 @@ public partial class Activities : System.Web.UI.Page
         try
         {
 
-            if (!(IsPostBack))
+            if (!IsPostBack)
             {
                 getCategorydata();
                 if (Request.QueryString["id"] != null)

@@ -15,7 +15,7 @@ public partial class Activities_Detail : System.Web.UI.Page
         try
         {
 
-            if (!(IsPostBack))
+            if (!IsPostBack)
             {
                 getdata();
             }

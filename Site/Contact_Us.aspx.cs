@@ -13,7 +13,7 @@ public partial class Contact_Us : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if ((IsPostBack))
+        if (IsPostBack)
         {
         }
     }

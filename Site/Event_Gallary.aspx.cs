@@ -15,7 +15,7 @@ public partial class Event_Gallary : System.Web.UI.Page
     {
         try
         {
-            if (!(IsPostBack))
+            if (!IsPostBack)
             {
                 getdata();
             }

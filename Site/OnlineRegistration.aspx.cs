@@ -12,7 +12,7 @@ public partial class OnlineRegistration : System.Web.UI.Page
     MessageC m = new MessageC();
     protected void Page_Load(object sender, EventArgs e)
     {
-        if ((IsPostBack))
+        if (IsPostBack)
         {
         }
     }

@@ -15,7 +15,7 @@ public partial class login : System.Web.UI.Page
     Index_C c = new Index_C();
     protected void Page_Load(object sender, EventArgs e)
     {
-        if ((IsPostBack))
+        if (IsPostBack)
         {
 
         }
@@ -40,12 +40,12 @@ public partial class login : System.Web.UI.Page
                 {
                     String UserRagistrationNo = al.FetchUserRagistrationNo(TxtUserName.Text, TxtPassword.Text);
                     String RoleId = al.FetchUserRoll(TxtUserName.Text, TxtPassword.Text);
-                    if (RoleId.ToString() == "Admin")
+                    if (RoleId == "Admin")
                     {
                         HttpCookie UserInfo = Request.Cookies["AdminInfo"];
                         if (UserInfo == null) UserInfo = new HttpCookie("AdminInfo");
                         UserInfo["Role"] = "Administration";
-                        UserInfo["User_ID"] = UserRagistrationNo.ToString();
+                        UserInfo["User_ID"] = UserRagistrationNo;
                         UserInfo["User_Name"] = TxtUserName.Text;
                         UserInfo["name"] = al.getNameByUser_NameAndUser_Pass(TxtUserName.Text, TxtPassword.Text);
                         UserInfo["Ticket"] = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(TxtUserName.Text, false, 1440));

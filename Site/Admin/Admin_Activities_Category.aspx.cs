@@ -138,7 +138,7 @@ public partial class Admin_Admin_Activities_Category : AdminPageC
     {
         try
         {
-            string x = GridView4.Rows[e.RowIndex].Cells[2].Text.ToString();
+            string x = GridView4.Rows[e.RowIndex].Cells[2].Text;
 
 
             c.DeleteProgramme_Category(x);
@@ -153,11 +153,11 @@ public partial class Admin_Admin_Activities_Category : AdminPageC
     {
         try
         {
-            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[2].Text.ToString();
+            Label1.Text = GridView4.Rows[e.NewSelectedIndex].Cells[2].Text;
             DataSet ds = c.GetCategory_ById(Label1.Text);
             txttitle.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
             string st = ds.Tables[0].Rows[0].ItemArray[2].ToString();
-            if (st.ToString() == "yes")
+            if (st == "yes")
             {
                 CheckBox1.Checked = true;
             }
@@ -256,7 +256,7 @@ public partial class Admin_Admin_Activities_Category : AdminPageC
     {
         int scaledWidth;
         int scaledHeight;
-        float apspectRatio = (((float)source.Width) / ((float)source.Height));
+        float apspectRatio = (float)source.Width / source.Height;
         if (maxHeight > 0 && maxWidth > 0)
         {
             if (source.Width < maxWidth && source.Height < maxHeight)

@@ -94,7 +94,7 @@ public partial class Admin_Admin_Latest_News : AdminPageC
     {
         try
         {
-            string x = GridView4.Rows[e.RowIndex].Cells[2].Text.ToString();
+            string x = GridView4.Rows[e.RowIndex].Cells[2].Text;
 
 
             c.DeleteNews(x);
@@ -109,12 +109,12 @@ public partial class Admin_Admin_Latest_News : AdminPageC
     {
         try
         {
-            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[2].Text.ToString();
+            Label1.Text = GridView4.Rows[e.NewSelectedIndex].Cells[2].Text;
 
             DataSet ds = c.GetNews_by_ID(Label1.Text);
             TextBox1.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
             string n = ds.Tables[0].Rows[0].ItemArray[2].ToString();
-            if (n.ToString() == "yes")
+            if (n == "yes")
             {
                 CheckBox1.Checked = true;
             }

@@ -60,7 +60,7 @@ public partial class Admin_Admin_Testimonial : AdminPageC
     {
         try
         {
-            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[2].Text.ToString();
+            Label1.Text = GridView4.Rows[e.NewSelectedIndex].Cells[2].Text;
 
             DataSet ds = c.GetTestimonial_by_ID(Label1.Text);
             TextBox1.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
@@ -214,7 +214,7 @@ public partial class Admin_Admin_Testimonial : AdminPageC
         try
         {
 
-            string x = GridView4.Rows[e.RowIndex].Cells[2].Text.ToString();
+            string x = GridView4.Rows[e.RowIndex].Cells[2].Text;
 
 
             c.DeleteTestimonial(x);

@@ -97,7 +97,7 @@ public partial class Admin_Admin_Video_Gallary : AdminPageC
         try
         {
 
-            string x = GridView4.Rows[e.RowIndex].Cells[2].Text.ToString();
+            string x = GridView4.Rows[e.RowIndex].Cells[2].Text;
 
 
             c.DeleteFront_Gallary(x);
@@ -112,12 +112,12 @@ public partial class Admin_Admin_Video_Gallary : AdminPageC
     {
         try
         {
-            Label1.Text = GridView4.Rows[(int)e.NewSelectedIndex].Cells[2].Text.ToString();
+            Label1.Text = GridView4.Rows[e.NewSelectedIndex].Cells[2].Text;
 
             DataSet ds = c.GetFront_Gallary_by_ID(Label1.Text);
             TextBox1.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
             string n = ds.Tables[0].Rows[0].ItemArray[3].ToString();
-            if (n.ToString() == "yes")
+            if (n == "yes")
             {
                 CheckBox1.Checked = true;
             }

@@ -59,7 +59,7 @@ public partial class Admin_Admin_View_Enquiry : AdminPageC
         {
             if (e.Row.RowType == DataControlRowType.DataRow)
             {
-                LinkButton Btndel = ((LinkButton)e.Row.Cells[0].Controls[0]);
+                LinkButton Btndel = (LinkButton)e.Row.Cells[0].Controls[0];
                 Btndel.Attributes.Add("onclick", "return confirm('Are you sure you want to delete this record?');");
             }
         }
@@ -72,7 +72,7 @@ public partial class Admin_Admin_View_Enquiry : AdminPageC
     {
         try
         {
-            string id = GridView4.Rows[e.RowIndex].Cells[1].Text.ToString();
+            string id = GridView4.Rows[e.RowIndex].Cells[1].Text;
             ee.DeleteUser_Enquiry(id);
             m.Msg("Message Detele Succesfully...!");
             getdata();
