@@ -40,8 +40,7 @@ public partial class Activities : System.Web.UI.Page
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = gg.GetAllProgramme_Category();
+            DataSet ds = gg.GetAllProgramme_Category();
             Repeater1.DataSource = ds;
             Repeater1.DataBind();
         }

@@ -23,8 +23,7 @@ public partial class DownloadTC : System.Web.UI.Page
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetUpload_TC_ByAdmission_No(txtSearch.Text.Trim());
+            DataSet ds = c.GetUpload_TC_ByAdmission_No(txtSearch.Text.Trim());
             if(ds.Tables[0].Rows.Count>0)
             {
                 Image1.ImageUrl = ds.Tables[0].Rows[0].ItemArray[0].ToString();

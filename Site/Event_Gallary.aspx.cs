@@ -28,13 +28,11 @@ public partial class Event_Gallary : System.Web.UI.Page
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = gg.GetEvent_Gallary();
+            DataSet ds = gg.GetEvent_Gallary();
             Repeater1.DataSource = ds;
             Repeater1.DataBind();
             Label2.Text = ds.Tables[0].Rows[0].ItemArray[1].ToString();
-            DataSet ds1 = new DataSet();
-            ds1 = gg.GetFront_GallaryfrontNew(ds.Tables[0].Rows[0].ItemArray[0].ToString());
+            DataSet ds1 = gg.GetFront_GallaryfrontNew(ds.Tables[0].Rows[0].ItemArray[0].ToString());
             Repeater3.DataSource = ds1;
             Repeater3.DataBind();
         }
@@ -49,8 +47,7 @@ public partial class Event_Gallary : System.Web.UI.Page
             Label Label1 = (Label)e.Item.FindControl("Label1");
             LinkButton LinkButton1 = (LinkButton)e.Item.FindControl("LinkButton1");
             Label2.Text = LinkButton1.Text;
-            DataSet ds = new DataSet();
-            ds = gg.GetFront_GallaryfrontNew(Label1.Text);
+            DataSet ds = gg.GetFront_GallaryfrontNew(Label1.Text);
             Repeater3.DataSource = ds;
             Repeater3.DataBind();
         }

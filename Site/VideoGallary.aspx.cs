@@ -29,8 +29,7 @@ public partial class Video_Gallary : System.Web.UI.Page
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetFront_Gallaryfront();
+            DataSet ds = c.GetFront_Gallaryfront();
             Repeater1.DataSource = ds;
             Repeater1.DataBind();
         }

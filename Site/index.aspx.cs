@@ -31,8 +31,7 @@ public partial class index : System.Web.UI.Page
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetNewsfront();
+            DataSet ds = c.GetNewsfront();
             Repeater1.DataSource = ds;
             Repeater1.DataBind();
         }
@@ -44,8 +43,7 @@ public partial class index : System.Web.UI.Page
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = t.GetTestimonialfront();
+            DataSet ds = t.GetTestimonialfront();
             Repeater2.DataSource = ds;
             Repeater2.DataBind();
         }

@@ -43,8 +43,7 @@ public partial class Admin_Admin_Activities_Category : AdminPageC
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetAllProgramme_Category();
+            DataSet ds = c.GetAllProgramme_Category();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }
@@ -298,8 +297,7 @@ public partial class Admin_Admin_Activities_Category : AdminPageC
         {
             return source;
         }
-        System.Drawing.Bitmap picture = GetResizedImage(source, scaledWidth, scaledHeight);
-        return picture;
+        return GetResizedImage(source, scaledWidth, scaledHeight);
     }
 
     protected Bitmap GetResizedImage(Bitmap source, int width, int height)

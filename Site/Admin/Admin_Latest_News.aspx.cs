@@ -44,8 +44,7 @@ public partial class Admin_Admin_Latest_News : AdminPageC
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetNews();
+            DataSet ds = c.GetNews();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }

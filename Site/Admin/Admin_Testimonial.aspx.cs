@@ -46,8 +46,7 @@ public partial class Admin_Admin_Testimonial : AdminPageC
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetTestimonial();
+            DataSet ds = c.GetTestimonial();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }

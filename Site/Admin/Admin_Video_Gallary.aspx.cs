@@ -46,8 +46,7 @@ public partial class Admin_Admin_Video_Gallary : AdminPageC
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = c.GetFront_Gallary();
+            DataSet ds = c.GetFront_Gallary();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }

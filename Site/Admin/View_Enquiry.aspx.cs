@@ -43,8 +43,7 @@ public partial class Admin_Admin_View_Enquiry : AdminPageC
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = ee.GetAllUser_Enquiry();
+            DataSet ds = ee.GetAllUser_Enquiry();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }

@@ -42,8 +42,7 @@ public partial class Admin_Admin_View_OnlineRegistration : AdminPageC
     {
         try
         {
-            DataSet ds = new DataSet();
-            ds = r.GetAllAdmission_Reg();
+            DataSet ds = r.GetAllAdmission_Reg();
             GridView4.DataSource = ds;
             GridView4.DataBind();
         }

@@ -8,8 +8,7 @@ public class ConnectionC
     /// </summary>
     public static string con()
     {
-        string conn = ConfigurationManager.ConnectionStrings["SiteDatabase"].ConnectionString;
-        return conn;
+        return ConfigurationManager.ConnectionStrings["SiteDatabase"].ConnectionString;
     }
     
 }
