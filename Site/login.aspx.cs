@@ -22,7 +22,7 @@ public partial class login : System.Web.UI.Page
     }
     private void TxtPassword_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar.Equals(Convert.ToChar(13)))
+        if (e.KeyChar.Equals((char)Keys.Enter))
         {
             btnlogin_Click(btnlogin, null);
             // Call the click event handler of the login button
