@@ -250,43 +250,43 @@ public partial class Admin_Admin_Create_Gallery_Category : AdminPageC
     {
         int scaledWidth;
         int scaledHeight;
-        float apspectRatio = (float)source.Width / source.Height;
+        float aspectRatio = (float)source.Width / source.Height;
         if (maxHeight > 0 && maxWidth > 0)
         {
             if (source.Width < maxWidth && source.Height < maxHeight)
             {
                 return source;
             }
-            else if (apspectRatio > 1)
+            else if (aspectRatio > 1)
             {
                 scaledWidth = maxWidth;
-                scaledHeight = (int)(scaledWidth / apspectRatio);
+                scaledHeight = (int)(scaledWidth / aspectRatio);
                 if (scaledHeight > maxHeight)
                 {
                     scaledHeight = maxHeight;
-                    scaledWidth = (int)(scaledHeight * apspectRatio);
+                    scaledWidth = (int)(scaledHeight * aspectRatio);
                 }
             }
             else
             {
                 scaledHeight = maxHeight;
-                scaledWidth = (int)(scaledHeight * apspectRatio);
+                scaledWidth = (int)(scaledHeight * aspectRatio);
                 if (scaledWidth > maxWidth)
                 {
                     scaledWidth = maxWidth;
-                    scaledHeight = (int)(scaledWidth / apspectRatio);
+                    scaledHeight = (int)(scaledWidth / aspectRatio);
                 }
             }
         }
         else if (maxHeight == 0 && source.Width > maxWidth)
         {
             scaledWidth = maxWidth;
-            scaledHeight = (int)(scaledWidth / apspectRatio);
+            scaledHeight = (int)(scaledWidth / aspectRatio);
         }
         else if (maxWidth == 0 && source.Height > maxHeight)
         {
             scaledHeight = maxHeight;
-            scaledWidth = (int)(scaledHeight * apspectRatio);
+            scaledWidth = (int)(scaledHeight * aspectRatio);
         }
         else
         {
